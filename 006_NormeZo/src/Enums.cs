@@ -1,0 +1,64 @@
+namespace NormeZo
+{
+    /// <summary>
+    /// Action on QuavitecData is a plain int; these values are what it is compared against.
+    /// </summary>
+    public enum ActionType
+    {
+        actionNone = 0,
+        actionNew = 1,
+        actionEdit = 2,
+        actionDelete = 3,
+        actionCopy = 4
+    }
+
+    /// <summary>
+    /// The numbers are what appear in the "Result" element, so renumbering breaks existing files.
+    /// </summary>
+    public enum ResultType
+    {
+        resultNone = 0,
+        resultOk = 1,
+        resultCancel = 2,
+        resultError = 3
+    }
+
+    public enum StateType
+    {
+        stateNone = 0,
+        stateCompleted = 1,
+        stateRunning = 2,
+        stateCanceled = 3
+    }
+
+    public enum TuerTyp
+    {
+        Nix,
+        HT,
+        STL,
+        STR,
+        HTI,
+        HTA,
+        ST
+    }
+
+    ///<summary>
+    ///DrehRichtTyp ==> Typ für die Drehrichtung
+    ///</summary>
+    public enum DrehRichtTyp
+    {
+        KeineDrehung,
+        DrehRechts,
+        DrehLinks,
+        DrehOben,
+        DrehUnten
+    }
+
+    public enum OpenType
+    {
+        None,
+        A,
+        E,
+        F
+    }
+}

@@ -1,0 +1,12 @@
+namespace RolloLib
+{
+    /// <summary>
+    /// Carries no members, so XmlSerializer writes an instance of it as an empty element.
+    /// </summary>
+    public class RolloConfigurationSummary
+    {
+        public RolloConfigurationSummary()
+        {
+        }
+    }
+}

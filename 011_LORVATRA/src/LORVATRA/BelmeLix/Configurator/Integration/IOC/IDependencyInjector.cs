@@ -1,0 +1,17 @@
+using System;
+
+namespace LORVATRA.BelmeLix.Configurator.Integration.IOC
+{
+    /// <summary>
+    /// Resolves instances through the container held in IioCContainer, which must be set before any
+    /// resolve call.
+    /// </summary>
+    public interface IDependencyInjector
+    {
+        IIoCContainer IioCContainer { get; set; }
+
+        T GetInjectedInstance<T>() where T : class;
+
+        object GetInjectedInstance(Type fromType);
+    }
+}
