@@ -98,7 +98,7 @@ namespace DalnoNix
 			EvaluateParams();
 			
 			m_QuavitecData = QuavitecDataLoad(m_InFile);
-			switch (m_QuavitecData.Action)
+			switch ((ActionType)m_QuavitecData.Action)
 			{
 				case ActionType.DEL:
 					WindowState = FormWindowState.Minimized;
@@ -122,7 +122,7 @@ namespace DalnoNix
 
 		private void frmDalnoNix_Shown(object sender, EventArgs e)
 		{
-			switch (m_QuavitecData.Action)
+			switch ((ActionType)m_QuavitecData.Action)
 			{
 				case ActionType.DEL:
 				case ActionType.ORD:
@@ -204,13 +204,13 @@ namespace DalnoNix
 			sb.Append("&sprache=D");
 			sb.Append("&spracheausgabe=D");
 			// NEW sends mode N and CHG sends mode B. Any other action sends no mode.
-			if (m_QuavitecData.Action == ActionType.NEW)
+			if ((ActionType)m_QuavitecData.Action == ActionType.NEW)
 			{
 				sb.Append("&mode=N");
 			}
 			else
 			{
-				if (m_QuavitecData.Action == ActionType.CHG)
+				if ((ActionType)m_QuavitecData.Action == ActionType.CHG)
 				{
 					sb.Append("&mode=B");
 				}

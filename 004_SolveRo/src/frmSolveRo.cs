@@ -212,11 +212,11 @@ namespace SolveRo
                 // file.
                 if (konfJson.din_richtung == Din.L)
                 {
-                    m_QuavitecData.FittingDirection = (int)FittingDirectionType.Left;  // 2
+                    m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Links;  // 2
                 }
                 else if (konfJson.din_richtung == Din.R)
                 {
-                    m_QuavitecData.FittingDirection = (int)FittingDirectionType.Right; // 1
+                    m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Rechts; // 1
                 }
                 m_QuavitecData.FillingPrice = konfJson.preis;
                 m_QuavitecData.PositionText = konfJson.positionstext;

@@ -9,7 +9,18 @@ namespace NormeZo
         actionNew = 1,
         actionEdit = 2,
         actionDelete = 3,
-        actionCopy = 4
+        actionCopy = 4,
+        // the programs' names for the same numbers
+        New = actionNew,
+        NEW = actionNew,
+        Edit = actionEdit,
+        CHG = actionEdit,
+        Open = actionEdit,
+        Delete = actionDelete,
+        DEL = actionDelete,
+        EDI = actionDelete,
+        Copy = actionCopy,
+        ORD = actionCopy
     }
 
     /// <summary>
@@ -20,7 +31,19 @@ namespace NormeZo
         resultNone = 0,
         resultOk = 1,
         resultCancel = 2,
-        resultError = 3
+        resultError = 3,
+        // the programs' names for the same numbers
+        None = resultNone,
+        Init = resultNone,
+        Canceled = resultNone,
+        Ok = resultOk,
+        OK = resultOk,
+        Complete = resultOk,
+        Cancelled = resultCancel,
+        Aborted = resultCancel,
+        NOK = resultCancel,
+        Syserror = resultError,
+        Failed = resultError
     }
 
     public enum StateType
@@ -28,7 +51,11 @@ namespace NormeZo
         stateNone = 0,
         stateCompleted = 1,
         stateRunning = 2,
-        stateCanceled = 3
+        stateCanceled = 3,
+        None = stateNone,
+        Completed = stateCompleted,
+        Running = stateRunning,
+        Canceled = stateCanceled
     }
 
     public enum TuerTyp
@@ -51,7 +78,9 @@ namespace NormeZo
         DrehRechts,
         DrehLinks,
         DrehOben,
-        DrehUnten
+        DrehUnten,
+        Rechts = DrehRechts,
+        Links = DrehLinks
     }
 
     public enum OpenType

@@ -14,13 +14,17 @@ namespace RolloLib
             Edit,
             Delete,
             Copy,
-            PlaceOrder
+            PlaceOrder,
+            None = Undefined,
+            Add = New,
+            Modify = Edit
         }
 
         public enum RolloHost
         {
             Undefined,
-            Alnotro
+            Alnotro,
+            Default = Undefined
         }
 
         public enum RolloOperationSideQuavitec
@@ -28,7 +32,11 @@ namespace RolloLib
             Undefined,
             Left,
             Right,
-            Unknown
+            Unknown,
+            None = Undefined,
+            Links = Left,
+            Rechts = Right,
+            MittigRotierung = Unknown
         }
 
         /// <summary>
@@ -50,7 +58,13 @@ namespace RolloLib
             [Description("BD")]
             CoupledOnBothSide,
             [Description("RD")]
-            CoupledOnRightSide
+            CoupledOnRightSide,
+            [Description("-")]
+            None = Undefined,
+            [Description("LD")]
+            LeftContinuous = CoupledOnLeftSide,
+            [Description("RD")]
+            RightContinuous = CoupledOnRightSide
         }
 
         /// <summary>
@@ -62,7 +76,10 @@ namespace RolloLib
             Undefined,
             Success,
             Cancel,
-            Error
+            Error,
+            NoChange = Undefined,
+            OK = Success,
+            Cancelled = Cancel
         }
 
         /// <summary>
@@ -105,7 +122,7 @@ namespace RolloLib
         /// Reverse of GetDescription: matches the Description where one exists, otherwise the
         /// member name, with case-sensitive comparison.
         /// </summary>
-        public static T GetValueFromDescription<T>(string description)
+        public static T GetValueFromDescription<T>(this string description)
         {
             var type = typeof(T);
             // Only enum types are accepted; any other T throws before the search.

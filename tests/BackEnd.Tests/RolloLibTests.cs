@@ -33,11 +33,21 @@ namespace BackEnd.Tests
         {
             Assert.Equal("FRONT", RolloShutterType.Outside.GetDescription());
             Assert.Equal("", RolloShutterType.Undefined.GetDescription());
-            Assert.Equal(RolloShutterType.Top, GetValueFromDescription<RolloShutterType>("TOP"));
+            Assert.Equal(RolloShutterType.Top, "TOP".GetValueFromDescription<RolloShutterType>());
             Assert.Equal("LD", RolloOperationSideAlnotro.CoupledOnLeftSide.GetDescription());
-            Assert.Equal(RolloOperationSideAlnotro.Right, GetValueFromDescription<RolloOperationSideAlnotro>("R"));
-            Assert.Equal(RolloOperationSideAlnotro.Undefined, GetValueFromDescription<RolloOperationSideAlnotro>("Right"));
-            Assert.Equal(RolloShutterType.Undefined, GetValueFromDescription<RolloShutterType>("SIDE"));
+            Assert.Equal(RolloOperationSideAlnotro.Right, "R".GetValueFromDescription<RolloOperationSideAlnotro>());
+            Assert.Equal(RolloOperationSideAlnotro.Undefined, "Right".GetValueFromDescription<RolloOperationSideAlnotro>());
+            Assert.Equal(RolloShutterType.Undefined, "SIDE".GetValueFromDescription<RolloShutterType>());
+        }
+
+        [Fact]
+        public void AliasMembersKeepTheirDescriptions()
+        {
+            Assert.Equal("LD", RolloOperationSideAlnotro.LeftContinuous.GetDescription());
+            Assert.Equal("RD", RolloOperationSideAlnotro.RightContinuous.GetDescription());
+            Assert.Equal("-", RolloOperationSideAlnotro.None.GetDescription());
+            Assert.Equal(RolloOperationSideAlnotro.LeftContinuous, "LD".GetValueFromDescription<RolloOperationSideAlnotro>());
+            Assert.Equal(RolloOperationSideAlnotro.RightContinuous, "RD".GetValueFromDescription<RolloOperationSideAlnotro>());
         }
     }
 }
