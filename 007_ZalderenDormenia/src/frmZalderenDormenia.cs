@@ -122,6 +122,8 @@ namespace ZalderenDormenia
                     break;
                 case ActionType.Delete:
                     WindowState = FormWindowState.Minimized;
+                    ExecAction(DeletePosition);
+                    QuavitecDataSave(m_OutFile);
                     break;
                 case ActionType.Copy:
                     WindowState = FormWindowState.Minimized;
