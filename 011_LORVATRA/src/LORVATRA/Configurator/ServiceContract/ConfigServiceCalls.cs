@@ -3,8 +3,6 @@ using System.ServiceModel;
 using System.Runtime.Serialization;
 using LORVATRA.Configurator.ServiceContract.OutputData;
 using LORVATRA.Configurator.ServiceContract.UI;
-using LORVATRA.Configurator.ServiceContract.UI.LayoutItems;
-using LORVATRA.Configurator.ServiceContract.UI.OutputData;
 namespace LORVATRA.Configurator.ServiceContract
 {
     /// <summary>

@@ -275,7 +275,7 @@ namespace Dorveren.Configurator.ServiceContract.V2.ROC
         /// <param name="sessionId">The session identifier.</param>
         /// <returns>CultureInfo.</returns>
         [OperationContract]
-        Dorveren.Configurator.ServiceContract.V2.UI.CultureInfo GetCurrentCulture(string sessionId);
+        Dorveren.Configurator.ServiceContract.V2.CultureInfo GetCurrentCulture(string sessionId);
 
         /// <summary>
         /// Gets the current global options.

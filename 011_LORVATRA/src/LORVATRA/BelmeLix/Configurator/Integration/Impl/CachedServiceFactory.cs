@@ -4,6 +4,7 @@ using System.ServiceModel.Description;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.Impl.Common;
 using LORVATRA.Configurator.ServiceContract;
+using Application = LORVATRA.BelmeLix.Configurator.Integration.Data.Application;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 {

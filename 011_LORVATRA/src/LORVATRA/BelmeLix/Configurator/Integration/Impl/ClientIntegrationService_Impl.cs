@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
-using LORVATRA.BelmeLix.Configurator.Integration.Data.Configuration;
 using LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs;
 using LORVATRA.BelmeLix.Configurator.Integration.IOC;
 

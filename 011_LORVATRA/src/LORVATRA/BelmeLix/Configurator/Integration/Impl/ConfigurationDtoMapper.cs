@@ -11,6 +11,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
     using Attribute   = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.Attribute;
     using DataType    = LORVATRA.BelmeLix.Configurator.Integration.Data.DataType;
     using DetailType  = LORVATRA.BelmeLix.Configurator.Integration.Data.DetailType;
+    using Detail      = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.Detail;
 
     /// <summary>
     /// Maps data returned from Integration.Legacy.Service or Integration.Service to integration DTO's.

@@ -51,6 +51,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 			}
 		}
 
+		public void Listen(IList<BackgroundConfigurationRequest> backgroundConfigurationRequests, TimeSpan timeout)
+		{
+			foreach (BackgroundConfigurationRequest request in backgroundConfigurationRequests)
+				Listen(request.InputParameters, request.Callback, request.ErrorCallback, timeout);
+		}
+
 		public bool IsListeningTo(string headerId, string detailId)
 		{
 			var headerDetail = new HeaderDetail(headerId, detailId);

@@ -8,6 +8,7 @@ using LORVATRA.Configurator.ServiceContract.OutputData;
 using Application = LORVATRA.BelmeLix.Configurator.Integration.Data.Application;
 using Configuration = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.Configuration;
 using ConfigurationMode = LORVATRA.Configurator.ServiceContract.ConfigurationMode;
+using Detail = LORVATRA.BelmeLix.Configurator.Integration.Data.Detail;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 {

@@ -228,6 +228,15 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         }
 
 
+        /// <summary>
+        /// Opens pages that the configurator shows as popups in a window of their own (see Browser_NewWindow).
+        /// </summary>
+        private void HandleInlinePopups(WebBrowser webBrowser)
+        {
+            var browser = (SHDocVw.WebBrowser_V1)webBrowser.ActiveXInstance;
+            browser.NewWindow += Browser_NewWindow;
+        }
+
         private void Browser_NewWindow(string url, int flags, string targetFrameName, ref object postData, string headers, ref bool Processed)
         {
             // Marks the new-window request as handled. The URL is then shown in a separate plain

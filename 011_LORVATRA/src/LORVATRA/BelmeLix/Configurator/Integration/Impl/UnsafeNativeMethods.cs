@@ -13,6 +13,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
     using System.Diagnostics.Contracts;
     using Microsoft.Win32;
     using System.Runtime;
+    using static NativeMethods;
 
     [SuppressUnmanagedCodeSecurity]
     internal static partial class UnsafeNativeMethods {
@@ -50,7 +51,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         ]
         public interface IDocHostUIHandler {
 
-            UnsafeNativeMethods.HRESULT ShowContextMenu(
+            [PreserveSig]
+            int ShowContextMenu(
                  [In][MarshalAs(UnmanagedType.U4)] int dwID, 
                  [In] POINT pt, 
                  [In][MarshalAs(UnmanagedType.Interface)] object pcmdtReserved,
@@ -62,35 +64,43 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             /// thrown exception.
             /// </summary>
             [PreserveSig]
-            UnsafeNativeMethods.HRESULT GetHostInfo(
+            int GetHostInfo(
                 [In, Out] DOCHOSTUIINFO info);
 
-            UnsafeNativeMethods.HRESULT ShowUI(
+            [PreserveSig]
+            int ShowUI(
                 [In][MarshalAs(UnmanagedType.I4)] int dwID, 
                 [In] IOleInPlaceActiveObject activeObject, 
                 [In] IOleCommandTarget commandTarget, 
                 [In] IOleInPlaceFrame frame, 
                 [In] IOleInPlaceUIWindow doc);
 
-            UnsafeNativeMethods.HRESULT HideUI();
+            [PreserveSig]
+            int HideUI();
 
-            UnsafeNativeMethods.HRESULT UpdateUI();
+            [PreserveSig]
+            int UpdateUI();
 
-            UnsafeNativeMethods.HRESULT EnableModeless(
+            [PreserveSig]
+            int EnableModeless(
                 [In][MarshalAs(UnmanagedType.Bool)] bool fEnable);
 
-            UnsafeNativeMethods.HRESULT OnDocWindowActivate(
+            [PreserveSig]
+            int OnDocWindowActivate(
                  [In][MarshalAs(UnmanagedType.Bool)] bool fActivate);
 
-            UnsafeNativeMethods.HRESULT OnFrameWindowActivate(
+            [PreserveSig]
+            int OnFrameWindowActivate(
                 [In][MarshalAs(UnmanagedType.Bool)] bool fActivate);
 
-            UnsafeNativeMethods.HRESULT ResizeBorder(
-                [In] RECT rect, 
+            [PreserveSig]
+            int ResizeBorder(
+                [In] COMRECT rect, 
                 [In] IOleInPlaceUIWindow doc, 
                 [In][MarshalAs(UnmanagedType.Bool)] bool fFrameWindow);
 
-            UnsafeNativeMethods.HRESULT TranslateAccelerator(
+            [PreserveSig]
+            int TranslateAccelerator(
                 [In] ref MSG msg, 
                 [In] ref Guid group, 
                 [In] int nCmdID);
@@ -105,23 +115,23 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
                 [In] int dw);
 
             [PreserveSig]
-            UnsafeNativeMethods.HRESULT GetDropTarget(
+            int GetDropTarget(
                 IOleDropTarget pDropTarget, out IOleDropTarget dropTarget);
 
             [PreserveSig]
-            UnsafeNativeMethods.HRESULT GetExternal([MarshalAs(UnmanagedType.Interface)]out Object external);
+            int GetExternal([MarshalAs(UnmanagedType.Interface)]out Object external);
 
             /// <summary>
             /// The translated URL is returned as a wide-character string through the out parameter.
             /// </summary>
             [PreserveSig]
-            UnsafeNativeMethods.HRESULT TranslateUrl(
+            int TranslateUrl(
                 [In] int dwTranslate,
                 [In, MarshalAs(UnmanagedType.LPWStr)] String strURLIn,
             [Out, MarshalAs(UnmanagedType.LPWStr)] out String pstrURLOut);
 
             [PreserveSig]
-            UnsafeNativeMethods.HRESULT FilterDataObject(
+            int FilterDataObject(
                 System.Runtime.InteropServices.ComTypes.IDataObject pDO,
             [Out] out System.Runtime.InteropServices.ComTypes.IDataObject ppDORet);
         }

@@ -10,7 +10,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         /// Same close-or-abort sequence as the V2 helper, applied to IHostIntegrationService
         /// proxies.
         /// </summary>
-        public static void TryClose(IHostIntegrationService service)
+        public static void TryClose(this IHostIntegrationService service)
         {
             // We need this to take care of scenarios where Dispose is called on an object that does not implement IClientChannel
             if (service == null)

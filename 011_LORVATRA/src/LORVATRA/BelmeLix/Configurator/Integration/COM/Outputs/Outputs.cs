@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
-using LORVATRA.BelmeLix.Configurator.Integration.Data.Configuration;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.COM.Outputs
 {

@@ -3,6 +3,7 @@ using System.ServiceModel;
 using System.ServiceModel.Description;
 using Dorveren.Configurator.ServiceContract.V2;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
+using Application = LORVATRA.BelmeLix.Configurator.Integration.Data.Application;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 {

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using Dorveren.Configurator.ServiceContract.V2;
+using OutputData = Dorveren.Configurator.ServiceContract.V2.OutputData;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 {

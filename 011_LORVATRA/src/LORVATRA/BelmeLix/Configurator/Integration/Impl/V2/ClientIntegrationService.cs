@@ -8,11 +8,13 @@ using System.Xml;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs;
 using LORVATRA.BelmeLix.Configurator.Integration.IOC;
-using LORVATRA.BelmeLix.Configurator.Integration.Config;
-using LORVATRA.BelmeLix.Configurator.Integration.Data.BaseRom;
-using LORVATRA.BelmeLix.Configurator.Integration.Data.Partslist;
 using Dorveren.Configurator.ServiceContract.V2;
-using LORVATRA.BelmeLix.Configurator.Integration.Data.Metadata;
+using ConfigurationSummary = LORVATRA.BelmeLix.Configurator.Integration.Data.ConfigurationSummary;
+using QueueStatus = LORVATRA.BelmeLix.Configurator.Integration.Data.QueueStatus;
+using InputParameters = LORVATRA.BelmeLix.Configurator.Integration.Data.InputParameters;
+using IntegrationTemplateAttribute = LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationTemplateAttribute;
+using MfgTemplateAttribute = LORVATRA.BelmeLix.Configurator.Integration.Data.MfgTemplateAttribute;
+using PredefinedComponentAttribute = LORVATRA.BelmeLix.Configurator.Integration.Data.PredefinedComponentAttribute;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2 {
     public class ClientIntegrationService : IClientIntegrationService {

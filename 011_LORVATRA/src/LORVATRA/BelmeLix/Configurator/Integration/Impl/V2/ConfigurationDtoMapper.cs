@@ -5,6 +5,7 @@ using System.Linq;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs;
 using DataType = LORVATRA.BelmeLix.Configurator.Integration.Data.DataType;
+using Detail = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.Detail;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 {

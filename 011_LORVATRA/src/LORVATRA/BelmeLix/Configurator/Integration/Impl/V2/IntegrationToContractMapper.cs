@@ -7,6 +7,7 @@ using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using ConfigurationResult = Dorveren.Configurator.ServiceContract.V2.ConfigurationResult;
 using ConfigurationMode = Dorveren.Configurator.ServiceContract.V2.ConfigurationMode;
 using ConfigurationSummary = LORVATRA.BelmeLix.Configurator.Integration.Data.ConfigurationSummary;
+using CultureInfo = System.Globalization.CultureInfo;
 
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2

@@ -8,7 +8,6 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Security;
 using Dorveren.Configurator.ServiceContract.V3;
 using Dorveren.Configurator.ServiceContract.V3.OutputData;
-using LORVATRA.BelmeLix.Configurator.Integration.Core;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 {

@@ -8,6 +8,8 @@ using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.IOC;
 using InProgressConfiguration = LORVATRA.BelmeLix.Configurator.Integration.Impl.V3.InProgressConfiguration;
 using ConfigurationSummary = LORVATRA.BelmeLix.Configurator.Integration.Data.ConfigurationSummary;
+using InputParameters = LORVATRA.BelmeLix.Configurator.Integration.Data.InputParameters;
+using ConfigurationResult = Dorveren.Configurator.ServiceContract.V3.ConfigurationResult;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 {

@@ -10,6 +10,7 @@ using CommitParameterCollection = LORVATRA.BelmeLix.Configurator.Integration.Dat
 using ConfigurationMode = LORVATRA.BelmeLix.Configurator.Integration.Data.ConfigurationMode;
 using ConfigurationResult = LORVATRA.BelmeLix.Configurator.Integration.Data.ConfigurationResult;
 using ConfigurationSummary = LORVATRA.BelmeLix.Configurator.Integration.Data.ConfigurationSummary;
+using CultureInfo = System.Globalization.CultureInfo;
 using DataType = LORVATRA.BelmeLix.Configurator.Integration.Data.DataType;
 using Detail = LORVATRA.BelmeLix.Configurator.Integration.Data.Detail;
 using DetailType = LORVATRA.BelmeLix.Configurator.Integration.Data.DetailType;

@@ -1,0 +1,48 @@
+using System.IO;
+using System.ServiceModel.Channels;
+using LORVATRA.BelmeLix.Configurator.Integration;
+using LORVATRA.BelmeLix.Configurator.Integration.WCF;
+using Xunit;
+
+namespace BackEnd.Tests
+{
+    public class LorvatraTests
+    {
+        [Theory]
+        [InlineData("http://127.0.0.1:8791/ConfigService.svc", "LORVATRA.BelmeLix.Configurator.Integration.Impl")]
+        [InlineData("http://127.0.0.1:8792/v2/ProductConfigurator.svc", "LORVATRA.BelmeLix.Configurator.Integration.Impl.V2")]
+        [InlineData("http://127.0.0.1:8793/v3/ProductConfigurator.svc", "LORVATRA.BelmeLix.Configurator.Integration.Impl.V3")]
+        public void HostServicesResolveTheServiceOfTheUrlsVersionAndTheFormLauncher(string url, string serviceNamespace)
+        {
+            var host = new LORVATRA.BelmeLix.Configurator.Integration.Win.HostServices("Instance", "Application", url, "key");
+
+            Assert.Equal(serviceNamespace, Field(host, "_service").GetType().Namespace);
+            Assert.Equal("InteractiveConfigFormLauncher", Field(host, "_configFormLauncher").GetType().Name);
+        }
+
+        static object Field(object host, string name)
+        {
+            return typeof(HostServicesCommon).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(host);
+        }
+
+        [Theory]
+        [InlineData(CompressionMethod.Deflate)]
+        [InlineData(CompressionMethod.GZip)]
+        public void CompactEncoderCompressesAMessageAndReadsItBack(CompressionMethod method)
+        {
+            var element = new CompactMessageEncodingBindingElement(method);
+            element.SetInnerBindingElement(new BinaryMessageEncodingBindingElement());
+            var encoder = element.CreateMessageEncoderFactory().Encoder;
+            var stream = new MemoryStream();
+
+            encoder.WriteMessage(Message.CreateMessage(encoder.MessageVersion, "urn:Configure", new string('x', 5000)), stream);
+            stream.Position = 0;
+            var back = encoder.ReadMessage(stream, 64, encoder.ContentType);
+
+            Assert.True(stream.Length < 1000);
+            Assert.Equal(method == CompressionMethod.GZip, stream.GetBuffer()[0] == 0x1f && stream.GetBuffer()[1] == 0x8b);
+            Assert.Equal("urn:Configure", back.Headers.Action);
+            Assert.Equal(new string('x', 5000), back.GetBody<string>());
+        }
+    }
+}
