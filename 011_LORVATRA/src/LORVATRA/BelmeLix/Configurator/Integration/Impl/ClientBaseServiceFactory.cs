@@ -39,7 +39,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             // by the serializer.
             foreach (var operationDesc in instance.ChannelFactory.Endpoint.Contract.Operations)
             {
-                var dataContractBehavior = operationDesc.Behaviors[typeof(DataContractSerializerOperationBehavior)] as DataContractSerializerOperationBehavior;
+                var dataContractBehavior = operationDesc.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 // Operations without the data contract serializer behavior are left unchanged.
                 if (dataContractBehavior != null)
                 {

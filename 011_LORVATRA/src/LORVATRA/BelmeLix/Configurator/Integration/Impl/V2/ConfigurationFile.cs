@@ -39,7 +39,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         {
             get
             {
-                return _config.HasFile;
+                // Mono reports HasFile for a mapped file that does not exist; Windows does not.
+                return _config.HasFile && File.Exists(_config.FilePath);
             }
         }
 
