@@ -17,6 +17,7 @@ namespace StandInServers
         static readonly Dictionary<string, Func<Action>> Modules = new Dictionary<string, Func<Action>>
         {
             { "dormenia", DormeniaStandIn.Start },
+            { "configurator", ConfiguratorStandIn.Start },
         };
 
         static void Main(string[] args)
