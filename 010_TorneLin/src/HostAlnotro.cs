@@ -11,7 +11,7 @@ using static RolloLib.RolloEnums;
 
 namespace TorneLin
 {
-    public class HostAlnotro : RolloHost
+    public class HostAlnotro : RolloLib.RolloHost
     {
 
         #region Propertys
@@ -329,18 +329,12 @@ namespace TorneLin
 
                 switch (configSumm.Result)
                 {
-                    case ConfigurationResult.OK:
+                    case ConfigurationResult.Success:
                         rolloResultInformation = EvaluateConfiguration(configSumm);
                         break;
                     case ConfigurationResult.Error:
                         break;
-                    case ConfigurationResult.Cancelled:
-                        break;
-                    case ConfigurationResult.NoChange:
-                        break;
-                    case ConfigurationResult.Unknown:
-                        break;
-                    case ConfigurationResult.Unloadable:
+                    case ConfigurationResult.Cancel:
                         break;
                     default:
                         break;
@@ -460,10 +454,10 @@ namespace TorneLin
 
             switch (configSummary.Result)
             {
-                case ConfigurationResult.OK:
+                case ConfigurationResult.Success:
                     rolloResultInformation.Result = RolloResult.OK;
                     break;
-                case ConfigurationResult.Cancelled:
+                case ConfigurationResult.Cancel:
                     rolloResultInformation.Result = RolloResult.Cancelled;
                     break;
                 case ConfigurationResult.Error:
