@@ -1,8 +1,9 @@
 // Stand-in for the configurator web service that LORVATRA (011) calls, NOT the real configurator:
 // module "configurator". V1 contract LORVATRA.Configurator.ServiceContract.IHostIntegrationService
 // on http://127.0.0.1:8791/ with LORVATRA's own default binding (its compact Deflate encoder around
-// binary encoding, over HTTP); configuration pages and content files on port 8781. The state
-// (ConfiguratorState.cs) is kept in memory and shared by the contract versions.
+// binary encoding, over HTTP); V2 on 8792 and V3 on 8793 with the same binding
+// (ConfiguratorV2StandIn.cs, ConfiguratorV3StandIn.cs); configuration pages and content files on
+// port 8781. The state (ConfiguratorState.cs) is kept in memory and shared by the contract versions.
 using System;
 using System.Data;
 using System.IO;
@@ -13,12 +14,16 @@ using System.Xml.Linq;
 using LORVATRA.BelmeLix.Configurator.Integration.WCF;
 using LORVATRA.Configurator.ServiceContract;
 using LORVATRA.Configurator.ServiceContract.OutputData;
+using V2 = Dorveren.Configurator.ServiceContract.V2;
+using V3 = Dorveren.Configurator.ServiceContract.V3;
 
 namespace StandInServers
 {
     public static class ConfiguratorStandIn
     {
         public const string V1Url = "http://127.0.0.1:8791/";
+        public const string V2Url = "http://127.0.0.1:8792/v2/ProductConfigurator.svc";
+        public const string V3Url = "http://127.0.0.1:8793/v3/ProductConfigurator.svc";
 
         public static Action Start()
         {
@@ -26,11 +31,30 @@ namespace StandInServers
             var v1 = new ServiceHost(new ConfiguratorV1StandIn(state));
             v1.AddServiceEndpoint(typeof(IHostIntegrationService), Binding(), V1Url);
             v1.Open();
+            var v2 = new ServiceHost(new ConfiguratorV2StandIn(state));
+            v2.AddServiceEndpoint(typeof(V2.IProductConfigurator), Binding(), V2Url);
+            v2.Open();
+            var v3 = new ServiceHost(new ConfiguratorV3StandIn(state));
+            v3.AddServiceEndpoint(typeof(V3.IProductConfigurator), Binding(), V3Url);
+            v3.Open();
             return () =>
             {
                 var factory = new ChannelFactory<IHostIntegrationService>(Binding(), V1Url);
                 factory.CreateChannel().LoadAll(new Application { Instance = "StandIn", Name = "SelfCheck" }, "none");
                 factory.Close();
+                var factoryV2 = new ChannelFactory<V2.IProductConfigurator>(Binding(), V2Url);
+                factoryV2.CreateChannel().LoadAllConfigurations(new V2.Application { Instance = "StandIn", Name = "SelfCheck" }, "none");
+                factoryV2.Close();
+                // Without the sign-in headers: V3 answers with its fault.
+                var factoryV3 = new ChannelFactory<V3.IProductConfigurator>(Binding(), V3Url);
+                try
+                {
+                    factoryV3.CreateChannel().LoadAllConfigurations(new V3.Application { Instance = "StandIn", Name = "SelfCheck" }, "none");
+                }
+                catch (FaultException)
+                {
+                }
+                factoryV3.Abort();
             };
         }
 

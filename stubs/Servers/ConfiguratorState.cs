@@ -1,8 +1,9 @@
 // State of the stand-in configurator (NOT the real configurator engine), shared by the contract
-// versions it serves (V1 now; V2/V3 map their contracts onto the same classes): configurations per
+// versions it serves (V1, V2 and V3 map their contracts onto the same classes): configurations per
 // application (instance and name) and header/detail, in-progress inputs, interactive sessions,
-// queued requests and generated content. Configurations are built from the input parameters with
-// the product model in data/configurator/products.xml; the calls change this state.
+// queued requests, generated content, templates and predefined component attributes.
+// Configurations are built from the input parameters with the product model in
+// data/configurator/products.xml; the calls change this state.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -19,10 +20,18 @@ using System.Xml.Serialization;
 
 namespace StandInServers
 {
-    /// <summary>A named value; Type is the DataType member name, Value null means null.</summary>
+    /// <summary>A named value; Type is the DataType member name, Value null means null; Option the rapid option a component attribute was read from.</summary>
     public class ConfigValue
     {
-        [XmlAttribute] public string Name, Type = "String", Value;
+        [XmlAttribute] public string Name, Type = "String", Value, Option;
+    }
+
+    /// <summary>A manufacturing or integration template, or a predefined component attribute (Persist; its one attribute gives the type), of an application; attribute values are defaults.</summary>
+    public class ConfigTemplate
+    {
+        public string Kind, Instance, Application, Name, Description;
+        public bool Persist;
+        public List<ConfigValue> Attributes = new List<ConfigValue>();
     }
 
     public class ConfigComponent
@@ -98,6 +107,7 @@ namespace StandInServers
         readonly Dictionary<string, Session> sessions = new Dictionary<string, Session>();
         readonly Dictionary<string, QueuedRequest> queue = new Dictionary<string, QueuedRequest>();
         readonly Dictionary<string, Tuple<string, byte[]>> content = new Dictionary<string, Tuple<string, byte[]>>();
+        readonly List<ConfigTemplate> templates = new List<ConfigTemplate>();
         long lastId, lastOrder;
 
         public ConfiguratorState(XElement model, FileServer files)
@@ -162,7 +172,7 @@ namespace StandInServers
                         }
                         else if (type == "Number" && !decimal.TryParse(value, NumberStyles.Number, Invariant, out _))
                             faults.Add($"option {option} is not a number: {value}");
-                        item.Attributes.Add(new ConfigValue { Name = (string)attribute.Attribute("name"), Type = type, Value = value });
+                        item.Attributes.Add(new ConfigValue { Name = (string)attribute.Attribute("name"), Type = type, Value = value, Option = option });
                         built.Details.Add(new ConfigDetail { Type = "Summary", Code = item.Name + "." + (string)attribute.Attribute("name"), Description = (string)attribute.Attribute("name"), Value = value });
                     }
                     built.Components.Add(item);
@@ -186,6 +196,9 @@ namespace StandInServers
             }
             if (faults.Count > 0)
                 return Failed(input, $"{input.PartNumber}: " + string.Join("; ", faults) + ".");
+            foreach (var predefined in Templates("Predefined", input.Instance, input.Application).Where(t => t.Persist))
+                foreach (var item in built.Components.Where(c => c.Attributes.All(a => a.Name != predefined.Name)))
+                    item.Attributes.Add(new ConfigValue { Name = predefined.Name, Type = predefined.Attributes[0].Type });
             texts["elements"] = string.Join("; ", elements);
             var rate = input.IntegrationParameters.FirstOrDefault(p => string.Equals(p.Name, "ExchangeRate", StringComparison.OrdinalIgnoreCase))?.Value;
             price = Math.Round(price * (decimal.TryParse(rate, NumberStyles.Number, Invariant, out var exchangeRate) ? exchangeRate : 1m), 2);
@@ -385,6 +398,66 @@ namespace StandInServers
                 return new Configured { Input = input, Result = "Cancel", Message = "The configuration was not committed." };
             }
         }
+
+        public void SetInProgress(ConfigInput input)
+        {
+            lock (this)
+                inProgress[Key(input)] = input;
+        }
+
+        /// <summary>The configuration page for a header/detail: its in-progress input, else the stored configuration's, else the input as given.</summary>
+        public string InteractiveUrl(ConfigInput input, string redirectUrl) =>
+            PrepareInteractive(LoadInProgress(input.Instance, input.Application, input.HeaderId, input.DetailId)
+                ?? Load(input.Instance, input.Application, input.HeaderId, input.DetailId)?.Input ?? input, redirectUrl);
+
+        public bool Exists(string instance, string application, string headerId, string detailId) => Load(instance, application, headerId, detailId) != null;
+
+        /// <summary>The applications the product model names for the instance.</summary>
+        public List<string> Applications(string instance) =>
+            model.Elements("application").Where(a => string.Equals((string)a.Attribute("instance"), instance, StringComparison.OrdinalIgnoreCase)).Select(a => (string)a.Attribute("name")).ToList();
+
+        /// <summary>Sets (replaces) the template of that kind and name of the application.</summary>
+        public void SetTemplate(ConfigTemplate template)
+        {
+            lock (this)
+            {
+                DeleteTemplate(template.Kind, template.Instance, template.Application, template.Name);
+                templates.Add(template);
+            }
+        }
+
+        public void DeleteTemplate(string kind, string instance, string application, string name)
+        {
+            lock (this)
+                templates.RemoveAll(t => t.Kind == kind && Key(t.Instance, t.Application, t.Name, "") == Key(instance, application, name, ""));
+        }
+
+        public List<ConfigTemplate> Templates(string kind, string instance, string application)
+        {
+            lock (this)
+                return templates.Where(t => t.Kind == kind && Key(t.Instance, t.Application, "", "") == Key(instance, application, "", "")).ToList();
+        }
+
+        /// <summary>
+        /// The integration outputs of a configuration: for each integration template of its application
+        /// (only the named one when a name is given), one output per component that has any of the
+        /// template's attributes, holding the component's values of them (the template's default where
+        /// the component has no such attribute). Item1 is the template, Item2 the component.
+        /// </summary>
+        public List<Tuple<string, string, List<ConfigValue>>> IntegrationOutputs(Configured configured, string templateName) =>
+            Templates("Integration", configured.Input.Instance, configured.Input.Application).Where(t => templateName == null || t.Name == templateName)
+                .SelectMany(t => configured.Components.Where(c => c.Attributes.Any(a => t.Attributes.Any(ta => ta.Name == a.Name)))
+                    .Select(c => Tuple.Create(t.Name, c.Name, t.Attributes.Select(ta => new ConfigValue { Name = ta.Name, Type = ta.Type, Value = c.Attributes.FirstOrDefault(a => a.Name == ta.Name)?.Value ?? ta.Value }).ToList())))
+                .ToList();
+
+        /// <summary>The bill of materials: the components, each with its attributes and, at their defaults, the manufacturing templates' attributes it lacks.</summary>
+        public List<ConfigComponent> Bom(Configured configured) =>
+            configured.Components.Select(c => new ConfigComponent
+            {
+                Name = c.Name,
+                Attributes = c.Attributes.Concat(Templates("Mfg", configured.Input.Instance, configured.Input.Application).SelectMany(t => t.Attributes)
+                    .Where(ta => c.Attributes.All(a => a.Name != ta.Name))).GroupBy(a => a.Name).Select(g => g.First()).ToList(),
+            }).ToList();
 
         public ConfigInput LoadInProgress(string instance, string application, string headerId, string detailId)
         {

@@ -22,7 +22,7 @@ namespace BackEnd.Tests
         const string Description = "Aufsatzrollladen ALU39 Kasten 205, 2 Element(e): 1000 x 1200 mm L; 800 x 1200 mm R";
         readonly HostServices host = new HostServices("Alnotro", "Alnotro", "http://127.0.0.1:8791/");
 
-        static InputParameters Input(string headerId, bool withHeight2 = true)
+        internal static InputParameters Input(string headerId, bool withHeight2 = true)
         {
             var input = new InputParameters { HeaderId = headerId, DetailId = "1", PartNamespace = "Alnotro", PartNumber = "TOP" };
             input.IntegrationParameters.Add("DealerID", "D1000");
@@ -39,7 +39,7 @@ namespace BackEnd.Tests
             return input;
         }
 
-        static void AssertConfigured(ConfigurationSummary summary)
+        internal static void AssertConfigured(ConfigurationSummary summary)
         {
             Assert.Equal(ConfigurationResult.Success, summary.Result);
             Assert.Equal(Description, summary.CommitParameters["CfgDescription"].ValueAsString);

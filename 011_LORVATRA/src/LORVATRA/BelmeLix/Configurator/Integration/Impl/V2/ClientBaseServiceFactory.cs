@@ -41,9 +41,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
                 // Each operation's serializer behaviour sets its own item limit. Large
                 // configurations can exceed the default limit and fail when read, so the limit is
                 // raised on each operation before the channel is used.
-                var dataContractBehavior =
-                    op.Behaviors[typeof(DataContractSerializerOperationBehavior)] as
-                    DataContractSerializerOperationBehavior;
+                // Mono difference: an operation there lacks this behaviour and the indexer throws; Find gives null.
+                var dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 // An operation without the DataContract serializer behaviour keeps its own limits.
                 if (dataContractBehavior != null)
                 {

@@ -43,7 +43,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 
         public bool HasFile
         {
-            get { return _config.HasFile; }
+            // Mono difference: Mono reports HasFile for a mapped file that does not exist; Windows does not.
+            get { return _config.HasFile && File.Exists(_config.FilePath); }
         }
 
         public AppSettingsSection AppSettings

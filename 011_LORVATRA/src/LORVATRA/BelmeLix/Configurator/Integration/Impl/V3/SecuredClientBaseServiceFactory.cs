@@ -45,8 +45,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             // results can exceed the default and fail to deserialize.
             foreach(OperationDescription op in service.ChannelFactory.Endpoint.Contract.Operations)
             {
-                DataContractSerializerOperationBehavior dataContractBehavior = 
-                    op.Behaviors[typeof(DataContractSerializerOperationBehavior)] as DataContractSerializerOperationBehavior;
+                // Mono difference: an operation there lacks this behaviour and the indexer throws; Find gives null.
+                DataContractSerializerOperationBehavior dataContractBehavior = op.Behaviors.Find<DataContractSerializerOperationBehavior>();
                 if (dataContractBehavior != null)
                 {
                     dataContractBehavior.MaxItemsInObjectGraph = int.MaxValue;
