@@ -531,7 +531,7 @@ namespace StandInServers
             }
             var reference = "AO-" + Interlocked.Increment(ref lastOrder).ToString("D6", Invariant);
             var currency = Field(orderLines[0], "CurrencyCode");
-            return Answer("success", $"Order {reference} for {dealer.Attribute("name")}: {orderLines.Count} line(s), total {total.ToString("0.00", Invariant)} {currency}".TrimEnd(), reference);
+            return Answer("success", $"Order {reference} for {(string)dealer.Attribute("name")}: {orderLines.Count} line(s), total {total.ToString("0.00", Invariant)} {currency}".TrimEnd(), reference);
         }
 
         static string Field(XElement element, string name) =>
