@@ -263,7 +263,7 @@ namespace SolveRo
                             var doc = (from x in docs where x.typ.Equals(typStr) select x).FirstOrDefault();
                             if (doc != null)
                             {
-                                DownloadAndSaveUrl("http://designer.configurator.example/mongo/servicedb.svc/GetImage/" + doc.guid, fileName);
+                                DownloadAndSaveUrl(GetSetting("NorvivexUrl", "http://designer.configurator.example") + "/mongo/servicedb.svc/GetImage/" + doc.guid, fileName);
                             }
                         }
                     }
