@@ -18,6 +18,7 @@ namespace StandInServers
         {
             { "dormenia", DormeniaStandIn.Start },
             { "configurator", ConfiguratorStandIn.Start },
+            { "norvivex", NorvivexStandIn.Start },
         };
 
         static void Main(string[] args)
