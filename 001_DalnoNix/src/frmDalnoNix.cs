@@ -9,6 +9,8 @@ using System.IO;
 using NormeZo;
 using DalnoNixLib;
 using DalnoNixLib.TorvavikSvc;
+using TorvavikModel = TalmeBex.NorvivexModel;
+using TorvavikConvert = TalmeBex.NorvivexConvert;
 
 namespace DalnoNix
 {
