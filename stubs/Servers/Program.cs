@@ -16,6 +16,7 @@ namespace StandInServers
         // module name -> start; a start opens its hosts and returns one call of its own to each
         static readonly Dictionary<string, Func<Action>> Modules = new Dictionary<string, Func<Action>>
         {
+            { "torvavik", TorvavikStandIn.Start },
         };
 
         static void Main(string[] args)
