@@ -323,7 +323,7 @@ namespace DalnoNixLib.TorvavikSvc {
         
         /// <summary>
         /// Under Mono a call made on the form's thread can wait for a reply that the HTTP channel may
-        /// hands back through that thread's SynchronizationContext, which the waiting call blocks;
+        /// hand back through that thread's SynchronizationContext, which the waiting call blocks;
         /// so the call runs without it (as on .NET Framework, which never posts there).
         /// </summary>
         static T Call<T>(System.Func<T> call) {
