@@ -19,6 +19,7 @@ namespace StandInServers
             { "dormenia", DormeniaStandIn.Start },
             { "configurator", ConfiguratorStandIn.Start },
             { "norvivex", NorvivexStandIn.Start },
+            { "torvavik", TorvavikStandIn.Start },
         };
 
         static void Main(string[] args)
