@@ -11,9 +11,9 @@ namespace SolveRo
 		[STAThread]
 		static void Main()
 		{
-			// Mono: the form's service calls block the UI thread; with the Windows Forms
-			// synchronization context installed, Mono's web requests now and then post their
-			// completion to that blocked thread and never finish.
+			// Mono: the service calls block the UI thread; with the Windows Forms synchronization
+			// context installed, Mono's web requests now and then post their completion to that
+			// blocked thread and never finish.
 			WindowsFormsSynchronizationContext.AutoInstall = false;
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);

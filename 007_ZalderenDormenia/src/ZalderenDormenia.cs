@@ -11,6 +11,10 @@ namespace ZalderenDormenia
         [STAThread]
         static void Main()
         {
+            // Mono: the service calls block the UI thread; with the Windows Forms synchronization
+            // context installed, Mono's web requests now and then post their completion to that
+            // blocked thread and never finish.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new frmZalderenDormenia());

@@ -18,6 +18,10 @@ namespace RolloExtern
         /// </summary>
         static void Main(string[] args)
         {
+            // Mono: the service calls block the UI thread; with the Windows Forms synchronization
+            // context installed, Mono's web requests now and then post their completion to that
+            // blocked thread and never finish.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             try
             {
                 EvaluateParams();

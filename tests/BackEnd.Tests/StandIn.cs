@@ -12,6 +12,8 @@ namespace BackEnd.Tests
 
         public StandIn(params string[] modules)
         {
+            // as the programs' Main do under Mono: no Windows Forms context for the service calls
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
             var exe = Path.Combine(Root, "stubs/Servers/bin/Debug/StandInServers.exe");
             process = Process.Start(new ProcessStartInfo("mono", $"\"{exe}\" {string.Join(" ", modules)}")
             {

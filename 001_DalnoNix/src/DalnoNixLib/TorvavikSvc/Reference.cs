@@ -321,40 +321,24 @@ namespace DalnoNixLib.TorvavikSvc {
         public AOPServiceClient() {
         }
         
-        /// <summary>
-        /// Under Mono a call made on the form's thread can wait for a reply that the HTTP channel may
-        /// hand back through that thread's SynchronizationContext, which the waiting call blocks;
-        /// so the call runs without it (as on .NET Framework, which never posts there).
-        /// </summary>
-        static T Call<T>(System.Func<T> call) {
-            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            try {
-                return call();
-            }
-            finally {
-                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
-            }
-        }
-        
         public bool CopyKonfigurationPosition(string token, string transkey, string newTranskey) {
-            return Call(() => base.Channel.CopyKonfigurationPosition(token, transkey, newTranskey));
+            return base.Channel.CopyKonfigurationPosition(token, transkey, newTranskey);
         }
         
         public string SessionStatus(string token, string sessionToken) {
-            return Call(() => base.Channel.SessionStatus(token, sessionToken));
+            return base.Channel.SessionStatus(token, sessionToken);
         }
         
         public DalnoNixLib.TorvavikSvc.Konfiguration[] GetKonfigurationen(string token, string transkey) {
-            return Call(() => base.Channel.GetKonfigurationen(token, transkey));
+            return base.Channel.GetKonfigurationen(token, transkey);
         }
         
         public string SkizzenStatus(string token, string sessionToken, int position) {
-            return Call(() => base.Channel.SkizzenStatus(token, sessionToken, position));
+            return base.Channel.SkizzenStatus(token, sessionToken, position);
         }
         
         public DalnoNixLib.TorvavikSvc.ArrayOfString GetSkizzenDownloadUrls(string token, string transkey, int position) {
-            return Call(() => base.Channel.GetSkizzenDownloadUrls(token, transkey, position));
+            return base.Channel.GetSkizzenDownloadUrls(token, transkey, position);
         }
     }
 }
