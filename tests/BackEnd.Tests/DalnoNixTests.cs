@@ -140,7 +140,8 @@ namespace BackEnd.Tests
         [Fact]
         public void AMissingInputFileEndsTheProgramWithoutAnOutFile()
         {
-            Assert.Null(Run(ActionType.NEW, "AUF-1000-1", out _, inFile: false));
+            using (new StandIn("torvavik"))
+                Assert.Null(Run(ActionType.NEW, "AUF-1000-1", out _, inFile: false));
         }
 
         [Theory]
