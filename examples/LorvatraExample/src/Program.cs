@@ -23,6 +23,8 @@ namespace LorvatraExample
     {
         static readonly Dictionary<string, string> Options = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         static readonly CountdownEvent Pending = new CountdownEvent(1);
+        // where the configuration page sends the user's browser once committed: a page of the host web application
+        const string Redirect = "http://127.0.0.1/example/done?header=[MOD1]&detail=[MOD2]";
 
         static string Option(string name, string fallback = null) => Options.TryGetValue(name, out var value) ? value : fallback;
 
@@ -90,7 +92,7 @@ namespace LorvatraExample
                 // interactive configure
                 case "RunInteractive": Print(WinHost().RunInteractive(Inputs()[0], "LORVATRA example")); break;
                 case "WebInteractive": WebInteractive(Inputs()[0]); break;
-                case "GetInteractiveUrl": Console.WriteLine(WebHost().GetInteractiveUrl(a[0], a[1], "LORVATRA example", "http://127.0.0.1/done?h=[MOD1]&d=[MOD2]")); break;
+                case "GetInteractiveUrl": Console.WriteLine(WebHost().GetInteractiveUrl(a[0], a[1], "LORVATRA example", Redirect)); break;
                 case "SetInProgress": WinHost().SetInProgressInputParameters(Inputs()[0]); Console.WriteLine("in-progress input parameters set"); break;
                 case "LoadInProgress": PrintInput(WinHost().LoadInprogressInputParameters(a[0], a[1])); break;
                 // stored configurations
@@ -141,13 +143,12 @@ namespace LorvatraExample
         static void WebInteractive(InputParameters input)
         {
             var host = WebHost();
-            var url = host.PrepareForInteractiveConfiguration(input, "LORVATRA example", "http://127.0.0.1/done?h=[MOD1]&d=[MOD2]");
+            var url = host.PrepareForInteractiveConfiguration(input, "LORVATRA example", Redirect);
             Console.WriteLine(url);
-            using (var browser = new WebClient())
-            {
-                var page = browser.DownloadString(url);
-                Console.WriteLine("page: {0} characters, title {1}", page.Length, Regex.Match(page, "<title>(.*?)</title>").Groups[1].Value);
-            }
+            var browser = (HttpWebRequest)WebRequest.Create(url);
+            browser.AllowAutoRedirect = false;
+            using (var page = (HttpWebResponse)browser.GetResponse())
+                Console.WriteLine("page: {0} {1}", (int)page.StatusCode, page.Headers["Location"] ?? new StreamReader(page.GetResponseStream()).ReadToEnd());
             Print(host.FinishInteractiveConfiguration(input.HeaderId, input.DetailId));
         }
 
@@ -230,8 +231,8 @@ namespace LorvatraExample
         {
             if (summary == null) { Console.WriteLine("(no summary)"); return; }
             Console.WriteLine("{0}/{1}: {2} {3}", summary.HeaderId, summary.DetailId, summary.Result, summary.Message);
-            foreach (var d in summary.SummaryDetails) Console.WriteLine("  {0} {1}: {2}", d.PrintCode, d.Description, d.Value);
-            foreach (var d in summary.PricingDetails) Console.WriteLine("  price {0} {1}: {2}", d.PrintCode, d.Description, d.ValueAsString);
+            Console.WriteLine("  summary: {0}", string.Join(", ", summary.SummaryDetails.Where(d => !string.IsNullOrEmpty(d.Value)).Select(d => d.PrintCode + "=" + d.Value)));
+            Console.WriteLine("  pricing: {0}", string.Join(", ", summary.PricingDetails.Select(d => d.Description + " " + d.ValueAsString)));
             foreach (var p in summary.CommitParameters) Console.WriteLine("  {0} = {1}", p.Key, p.Value.ValueAsString);
             foreach (var c in summary.Content) Console.WriteLine("  content {0}", c);
         }
@@ -240,7 +241,7 @@ namespace LorvatraExample
         {
             if (summary == null) { Console.WriteLine("(no summary)"); return; }
             Console.WriteLine("{0}/{1}: {2} {3} code {4} committed {5}", summary.HeaderId, summary.DetailId, summary.Result, summary.Message, summary.ConfigurationCode, summary.CommitDate);
-            foreach (var d in summary.SummaryDetails.GetValues().Concat(summary.PricingDetails.GetValues())) Console.WriteLine("  {0} {1} {2}: {3}", d.DetailType, d.PrintCode, d.Description, d.Value);
+            Console.WriteLine("  details: {0}", string.Join(", ", summary.SummaryDetails.GetValues().Concat(summary.PricingDetails.GetValues()).Where(d => !string.IsNullOrEmpty(d.Value)).Select(d => d.DetailType + " " + d.PrintCode + "=" + d.Value)));
         }
 
         static void Print(Configuration configuration)
