@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
@@ -8,19 +11,121 @@ using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.WCF;
 using Xunit;
 using Com = LORVATRA.BelmeLix.Configurator.Integration.COM;
+using Web = LORVATRA.BelmeLix.Configurator.Integration.Web;
 using Win = LORVATRA.BelmeLix.Configurator.Integration.Win;
 
 namespace BackEnd.Tests
 {
-    public class LorvatraJobTests
+    /// <summary>LORVATRA's jobs through its HostServices against the stand-in configurator (module "configurator"), and the rules they rest on.</summary>
+    public class LorvatraJobTests : IClassFixture<LorvatraV1Tests.Server>
     {
-        const string V1 = "http://127.0.0.1:8791/ConfigService.svc";
+        const string V1 = "http://127.0.0.1:8791/";
         const string V2 = "http://127.0.0.1:8792/v2/ProductConfigurator.svc";
         const string V3 = "http://127.0.0.1:8793/v3/ProductConfigurator.svc";
 
         static object Field(object owner, string name, Type declaring = null)
         {
             return (declaring ?? owner.GetType()).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static InputParameters Input(string headerId, string detailId = "1", decimal width = 1000m)
+        {
+            var input = new InputParameters { HeaderId = headerId, DetailId = detailId, PartNumber = "TOP" };
+            input.RapidOptions.Add("roSystem", "ALU39");
+            input.RapidOptions.Add("roBoxSize", "205");
+            input.RapidOptions.Add("roNumOfElements", 1m);
+            input.RapidOptions.Add("roDimWidth", width);
+            input.RapidOptions.Add("roDimHeight", 1200m);
+            input.RapidOptions.Add("roOperationSide", "L");
+            return input;
+        }
+
+        static string Description(ConfigurationSummary summary) => summary.CommitParameters["CfgDescription"].ValueAsString;
+
+        [Fact]
+        public void BackgroundRequestsOfAListAnswerThroughTheirOwnCallbacksAndPostProcessRunsThePostRuleset()
+        {
+            var host = new Win.HostServices("Example", "Example", V1);
+            var answers = new Dictionary<string, string>();
+            var done = new System.Threading.CountdownEvent(2);
+            Action<ConfigurationSummary> callback = s => { lock (answers) answers[s.DetailId] = Description(s); done.Signal(); };
+            Action<InputParameters, Exception> errorCallback = (i, e) => { lock (answers) answers[i.DetailId] = e.Message; done.Signal(); };
+
+            host.RunBackground(new[] { Input("LIST", "1", 900m), Input("LIST", "2", 1100m) }.Select(i => new BackgroundConfigurationRequest(i, callback, errorCallback)).ToList());
+            Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
+            var post = Input("POST");
+            var summary = host.RunPostProcess(post);
+
+            Assert.Contains("900 x 1200 mm L", answers["1"]);
+            Assert.Contains("1100 x 1200 mm L", answers["2"]);
+            Assert.Equal(ConfigurationResult.Success, summary.Result);
+            Assert.Equal(ConfigurationMode.PostConfigurationRuleset, post.Mode);
+        }
+
+        [Fact]
+        public void WebInteractiveConfigurationIsCommittedWhenTheBrowserOpensItsPageAndCancelledOtherwise()
+        {
+            var host = new Web.HostServices("Example", "Example", V1);
+            var url = host.PrepareForInteractiveConfiguration(Input("WEB"), "Example", "http://127.0.0.1/done?h=[MOD1]&d=[MOD2]");
+            var browser = (HttpWebRequest)WebRequest.Create(url);
+            browser.AllowAutoRedirect = false;
+            using (var page = (HttpWebResponse)browser.GetResponse())
+                Assert.Equal("http://127.0.0.1/done?h=WEB&d=1", page.Headers["Location"]);
+
+            Assert.Equal(ConfigurationResult.Success, host.FinishInteractiveConfiguration("WEB", "1").Result);
+            host.PrepareForInteractiveConfiguration(Input("WEB-UNOPENED"), "Example", null);
+            Assert.Equal(ConfigurationResult.Cancel, host.FinishInteractiveConfiguration("WEB-UNOPENED", "1").Result);
+        }
+
+        [Fact]
+        public void AllConfigurationsOfAHeaderAreCopiedLoadedAndDeleted()
+        {
+            var host = new Win.HostServices("Example", "Example", V1);
+            host.RunBackground(Input("ALL", "1", 900m));
+            host.RunBackground(Input("ALL", "2", 1100m));
+
+            Assert.Equal(new[] { "1", "2" }, host.Copy("ALL", "ALL-COPY", false, true).Select(s => s.DetailId));
+            Assert.Equal(new[] { "900", "1100" }, host.Load("ALL-COPY").Select(s => s.SummaryDetails.First(d => d.PrintCode == "CompElement1.DimWidth").Value));
+            host.Delete("ALL-COPY");
+            Assert.Empty(host.Load("ALL-COPY"));
+            Assert.Equal(2, host.Load("ALL").Count);
+        }
+
+        [Fact]
+        public void ContentOfASummaryAndTheDynamicContentAreTheConfigurationsDrawing()
+        {
+            var host = new Win.HostServices("Example", "Example", V1);
+            var summary = host.RunBackground(Input("CONTENT", "1", 1300m));
+
+            var content = host.GetContent(summary.Content.Single());
+            var dynamic = host.GetDynamicContent("CONTENT", "1").Single();
+
+            Assert.Equal("drawing.svg", content.Filename);
+            Assert.Contains("CompElement1 1300 x 1200", System.Text.Encoding.UTF8.GetString(content.Blob));
+            Assert.Equal(content.Blob, dynamic.Blob);
+        }
+
+        [Fact]
+        public void ComCallerConfiguresLoadsCopiesAndAsksForConfigurationsThroughTheWrapper()
+        {
+            var com = new Com.HostServices();
+            com.Initialize("Example", "Example", V1);
+            var input = new Com.InputParameters { HeaderId = "COM", DetailId = "1", PartNumber = "TOP" };
+            foreach (var option in new[] { "roSystem=ALU39", "roBoxSize=205", "roOperationSide=R" })
+                input.RapidOptions.AddString(option.Split('=')[0], option.Split('=')[1]);
+            input.RapidOptions.AddNumber("roNumOfElements", 1);
+            input.RapidOptions.AddNumber("roDimWidth", 1250);
+            input.RapidOptions.AddNumber("roDimHeight", 1000);
+
+            var summary = com.RunBackground(input);
+
+            Assert.Equal(Com.ConfigurationResult.Successful, summary.Result);
+            Assert.Contains(summary.SummaryDetails.GetValues(), d => d.PrintCode == "CompElement1.DimWidth" && d.Value == "1250");
+            Assert.Equal(Com.ConfigurationResult.Successful, com.Load("COM", "1").Result);
+            Assert.Equal(new[] { "COM-COPY" }, com.CopyAll("COM", "COM-COPY", false, true).Select(s => s.HeaderId));
+            Assert.Equal(new[] { "CompBox", "CompElement1" }, com.LoadFullConfiguration("COM-COPY", "1").Components.Select(c => c.ComponentName));
+            Assert.True(com.Exists("COM-COPY", "1"));
+            Assert.False(com.Exists("COM-NONE", "1"));
         }
 
         [Theory]
