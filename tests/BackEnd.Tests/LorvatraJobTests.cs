@@ -149,12 +149,13 @@ namespace BackEnd.Tests
         {
             Func<Binding> binding = () => (Binding)Field(Field(Field(new Win.HostServices("Instance", "Application", url, "key"), "_service", typeof(HostServicesCommon)), "_configuratorServiceFactory"), "_binding");
             var file = Path.Combine(Path.GetDirectoryName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), "ConfigService.config");
-
-            Assert.NotNull(((CustomBinding)binding()).Elements.Find<CompactMessageEncodingBindingElement>());
-            File.WriteAllText(file, "<configuration><system.serviceModel><bindings><basicHttpBinding><binding name=\"plain\" sendTimeout=\"00:00:07\" /></basicHttpBinding></bindings>"
-                + "<client><endpoint address=\"" + url + "\" binding=\"basicHttpBinding\" bindingConfiguration=\"plain\" contract=\"Configurator\" name=\"configurator\" /></client></system.serviceModel></configuration>");
+            var present = File.Exists(file) ? File.ReadAllText(file) : null;
+            File.Delete(file);
             try
             {
+                Assert.NotNull(((CustomBinding)binding()).Elements.Find<CompactMessageEncodingBindingElement>());
+                File.WriteAllText(file, "<configuration><system.serviceModel><bindings><basicHttpBinding><binding name=\"plain\" sendTimeout=\"00:00:07\" /></basicHttpBinding></bindings>"
+                    + "<client><endpoint address=\"" + url + "\" binding=\"basicHttpBinding\" bindingConfiguration=\"plain\" contract=\"Configurator\" name=\"configurator\" /></client></system.serviceModel></configuration>");
                 var configured = binding();
 
                 Assert.IsType<BasicHttpBinding>(configured);
@@ -162,7 +163,8 @@ namespace BackEnd.Tests
             }
             finally
             {
-                File.Delete(file);
+                if (present == null) File.Delete(file);
+                else File.WriteAllText(file, present);
             }
         }
 
