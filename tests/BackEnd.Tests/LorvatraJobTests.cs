@@ -42,18 +42,20 @@ namespace BackEnd.Tests
 
         static string Description(ConfigurationSummary summary) => summary.CommitParameters["CfgDescription"].ValueAsString;
 
-        [Fact]
-        public void BackgroundRequestsOfAListAnswerThroughTheirOwnCallbacksAndPostProcessRunsThePostRuleset()
+        [Theory]
+        [InlineData(V1, null)]
+        [InlineData(V3, "key")]
+        public void BackgroundRequestsOfAListAnswerThroughTheirOwnCallbacksAndPostProcessRunsThePostRuleset(string url, string apiKey)
         {
-            var host = new Win.HostServices("Example", "Example", V1);
+            var host = new Win.HostServices("Example", "Example", url, apiKey);
             var answers = new Dictionary<string, string>();
             var done = new System.Threading.CountdownEvent(2);
             Action<ConfigurationSummary> callback = s => { lock (answers) answers[s.DetailId] = Description(s); done.Signal(); };
             Action<InputParameters, Exception> errorCallback = (i, e) => { lock (answers) answers[i.DetailId] = e.Message; done.Signal(); };
 
-            host.RunBackground(new[] { Input("LIST", "1", 900m), Input("LIST", "2", 1100m) }.Select(i => new BackgroundConfigurationRequest(i, callback, errorCallback)).ToList());
+            host.RunBackground(new[] { Input("LIST" + url.Length, "1", 900m), Input("LIST" + url.Length, "2", 1100m) }.Select(i => new BackgroundConfigurationRequest(i, callback, errorCallback)).ToList());
             Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
-            var post = Input("POST");
+            var post = Input("POST" + url.Length);
             var summary = host.RunPostProcess(post);
 
             Assert.Contains("900 x 1200 mm L", answers["1"]);
@@ -126,6 +128,58 @@ namespace BackEnd.Tests
             Assert.Equal(new[] { "CompBox", "CompElement1" }, com.LoadFullConfiguration("COM-COPY", "1").Components.Select(c => c.ComponentName));
             Assert.True(com.Exists("COM-COPY", "1"));
             Assert.False(com.Exists("COM-NONE", "1"));
+        }
+
+        [Fact]
+        public void InProgressInputIsKeptAndItsInteractiveUrlCommitsItWhenOpened()
+        {
+            var host = new Web.HostServices("Example", "Example", V2);
+            host.SetInProgressInputParameters(Input("PROGRESS", "1", 1400m));
+
+            Assert.Equal("1400", host.LoadInprogressInputParameters("PROGRESS", "1").RapidOptions["roDimWidth"].Value);
+            var browser = (HttpWebRequest)WebRequest.Create(host.GetInteractiveUrl("PROGRESS", "1", "Example", "http://127.0.0.1/done"));
+            browser.AllowAutoRedirect = false;
+            browser.GetResponse().Close();
+            Assert.Contains("1400 x 1200 mm L", Description(host.FinishInteractiveConfiguration("PROGRESS", "1")));
+            Assert.Null(host.LoadInprogressInputParameters("PROGRESS", "1"));
+        }
+
+        [Fact]
+        public void OutputDataCarriesTheMfgTemplateAndThePredefinedAttributeWhileItIsSet()
+        {
+            var host = new Win.HostServices("Example", "Example", V3, "key");
+            host.SetMfgTemplate("Production", new List<MfgTemplateAttribute> { new MfgTemplateAttribute { Name = "Colour", DataType = DataType.String, DefaultValue = "RAL9016" } });
+            host.SetPredefinedComponentAttribute("Supplier", "Supplier of the part", true, DataType.String);
+            host.RunBackground(Input("OUTPUT", "1"));
+            host.DeletePredefinedComponentAttribute("Supplier");
+            host.RunBackground(Input("OUTPUT", "2"));
+
+            Assert.Equal("RAL9016", host.LoadMfgData("OUTPUT", "1")[1].Attributes.Single(a => a.Name == "Colour").Value.ValueAsString);
+            Assert.Contains(host.LoadComponentData("OUTPUT", "1")[0].ComponentAttributes, a => a.Name == "Supplier");
+            Assert.DoesNotContain(host.LoadComponentData("OUTPUT", "2")[0].ComponentAttributes, a => a.Name == "Supplier");
+            Assert.Equal(new[] { "CompBox", "CompElement1" }, host.LoadUIData("OUTPUT", "1").Single().Screens.Select(screen => screen.Title));
+            Assert.Equal(new[] { "Alnotro", "AlnotroTest" }, new Win.HostServices("Alnotro", "Alnotro", V3, "key").GetApplications());
+        }
+
+        [Fact]
+        public void ComCallerWithAnApiKeyPlacesAnOrderAsARecordsetAndQueuesAConfiguration()
+        {
+            var com = new Com.HostServices();
+            com.Initialize("Alnotro", "Alnotro", V3, "key");
+            new Win.HostServices("Alnotro", "Alnotro", V3, "key").RunBackground(LorvatraV1Tests.Input("COM-ORDER"));
+            var order = new[] { "<Order><DealerId>D1000</DealerId><Password>alnotro</Password><SalesOrderLines><Line><LineNumber>1</LineNumber><HeaderID>COM-ORDER</HeaderID><DetailID>1</DetailID>"
+                + "<Quantity>3</Quantity><UnitPrice>100</UnitPrice><CurrencyCode>EUR</CurrencyCode></Line></SalesOrderLines></Order>" };
+
+            var placed = com.ExecuteExtension("AlnotroPlaceOrder", ref order);
+            placed.MoveFirst();
+            var requestId = com.QueueBackground(new Com.InputParameters { HeaderId = "COM-QUEUED", DetailId = "1", PartNumber = "NONE" }, "Background");
+
+            Assert.Equal(new object[] { "Status", "success" }, new[] { placed.Fields[0].Name, placed.Fields[0].Value });
+            Assert.Contains("total 300.00 EUR", (string)placed.Fields[1].Value);
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (com.GetQueuedStatus(requestId) <= Com.QueueStatus.Processing && watch.Elapsed < TimeSpan.FromSeconds(20))
+                System.Threading.Thread.Sleep(200);
+            Assert.Equal(Com.QueueStatus.Error, com.GetQueuedStatus(requestId));
         }
 
         [Theory]
