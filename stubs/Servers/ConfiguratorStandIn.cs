@@ -14,6 +14,7 @@ using System.Xml.Linq;
 using LORVATRA.BelmeLix.Configurator.Integration.WCF;
 using LORVATRA.Configurator.ServiceContract;
 using LORVATRA.Configurator.ServiceContract.OutputData;
+using static StandInServers.ContractCopy;
 using V2 = Dorveren.Configurator.ServiceContract.V2;
 using V3 = Dorveren.Configurator.ServiceContract.V3;
 
@@ -82,51 +83,12 @@ namespace StandInServers
 
         static T Parse<T>(string name, T fallback) where T : struct => Enum.TryParse(name, out T value) ? value : fallback;
 
-        static ConfigInput In(InputParameters input) => new ConfigInput
-        {
-            Instance = input.Application?.Instance,
-            Application = input.Application?.Name,
-            PartNamespace = input.Part?.Namespace,
-            PartNumber = input.Part?.Name,
-            Profile = input.Profile,
-            Mode = input.Mode.ToString(),
-            VariantKey = input.VariantKey,
-            HeaderId = input.HeaderDetail?.HeaderId,
-            DetailId = input.HeaderDetail?.DetailId,
-            SourceHeaderId = input.SourceHeaderDetail?.HeaderId,
-            SourceDetailId = input.SourceHeaderDetail?.DetailId,
-            IntegrationParameters = (input.IntegrationParameters ?? new IntegrationParameter[0]).Select(p => new ConfigValue { Name = p.Name, Type = p.Type.ToString(), Value = p.IsNull ? null : p.SimpleValue }).ToList(),
-            RapidOptions = (input.RapidOptions ?? new RapidOption[0]).Select(o => new ConfigValue { Name = o.VariableName, Value = o.ValueExpression }).ToList(),
-        };
+        // The V1 contract's objects have the V2 contract's members, so V2's mapping serves both.
+        static ConfigInput In(InputParameters input) => ConfiguratorV2StandIn.In(Copy<V2.InputParameters>(input));
 
-        static InputParameters Out(ConfigInput input) => input == null ? null : new InputParameters
-        {
-            Application = new Application { Instance = input.Instance, Name = input.Application },
-            Part = new Part { Namespace = input.PartNamespace, Name = input.PartNumber },
-            Profile = input.Profile,
-            Mode = Parse(input.Mode, ConfigurationMode.InteractiveRuleset),
-            VariantKey = input.VariantKey,
-            HeaderDetail = new HeaderDetail { HeaderId = input.HeaderId, DetailId = input.DetailId },
-            SourceHeaderDetail = new HeaderDetail { HeaderId = input.SourceHeaderId, DetailId = input.SourceDetailId },
-            IntegrationParameters = input.IntegrationParameters.Select(p => new IntegrationParameter { Name = p.Name, Type = Parse(p.Type, DataType.String), IsNull = p.Value == null, SimpleValue = p.Value }).ToArray(),
-            RapidOptions = input.RapidOptions.Select(o => new RapidOption { VariableName = o.Name, ValueExpression = o.Value ?? "" }).ToArray(),
-        };
+        static InputParameters Out(ConfigInput input) => Copy<InputParameters>(ConfiguratorV2StandIn.Out(input));
 
-        static ConfigurationSummary Summary(Configured configured) => configured == null ? null : new ConfigurationSummary
-        {
-            HeaderId = configured.Input.HeaderId,
-            DetailId = configured.Input.DetailId,
-            Message = configured.Message ?? "",
-            VariantKey = configured.Input.VariantKey,
-            Result = Parse(configured.Result, ConfigurationResult.Error),
-            InputParameters = Out(configured.Input),
-            CommitParameters = configured.CommitParameters.Select(p => new CommitParameter { Name = p.Name, Type = Parse(p.Type, DataType.String), IsNull = p.Value == null, SimpleValue = p.Value }).ToArray(),
-            SummaryDetails = configured.Details.Where(d => d.Type == "Summary").Select((d, i) => new SummaryDetail { PrintSequence = i + 1, PrintCode = d.Code, Description = d.Description, Value = d.Value }).ToArray(),
-            PricingDetails = configured.Details.Where(d => d.Type == "Pricing").Select((d, i) => new Detail { PrintSequence = i + 1, DetailSequence = i + 1, PrintCode = d.Code, Description = d.Description, Type = DetailType.Pricing, DataType = DataType.Number, SimpleValue = d.Value }).ToArray(),
-            OrderDetails = new Detail[0],
-            ProofingDetails = new Detail[0],
-            Content = configured.Content.ToArray(),
-        };
+        static ConfigurationSummary Summary(Configured configured) => Copy<ConfigurationSummary>(ConfiguratorV2StandIn.Summary(configured));
 
         ConfigurationDto Dto(Configured configured)
         {

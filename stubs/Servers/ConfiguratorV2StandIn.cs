@@ -23,7 +23,7 @@ namespace StandInServers
 
         static T Parse<T>(string name, T fallback) where T : struct => Enum.TryParse(name, out T value) ? value : fallback;
 
-        static ConfigInput In(InputParameters input) => new ConfigInput
+        internal static ConfigInput In(InputParameters input) => new ConfigInput
         {
             Instance = input.Application?.Instance,
             Application = input.Application?.Name,
@@ -40,7 +40,7 @@ namespace StandInServers
             RapidOptions = (input.RapidOptions ?? new RapidOption[0]).Select(o => new ConfigValue { Name = o.VariableName, Value = o.ValueExpression }).ToList(),
         };
 
-        static InputParameters Out(ConfigInput input) => input == null ? null : new InputParameters
+        internal static InputParameters Out(ConfigInput input) => input == null ? null : new InputParameters
         {
             Application = new Application { Instance = input.Instance, Name = input.Application },
             Part = new Part { Namespace = input.PartNamespace, Name = input.PartNumber },
@@ -53,7 +53,7 @@ namespace StandInServers
             RapidOptions = input.RapidOptions.Select(o => new RapidOption { VariableName = o.Name, ValueExpression = o.Value ?? "" }).ToArray(),
         };
 
-        static ConfigurationSummary Summary(Configured configured) => configured == null ? null : new ConfigurationSummary
+        internal static ConfigurationSummary Summary(Configured configured) => configured == null ? null : new ConfigurationSummary
         {
             HeaderId = configured.Input.HeaderId,
             DetailId = configured.Input.DetailId,

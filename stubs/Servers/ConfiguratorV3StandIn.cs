@@ -6,14 +6,13 @@
 // fault; the presence is checked, no secret. The tenant is the application instance. The V3 contract
 // has the V2 contract's members, so the calls are copied onto the V2 stand-in and its answers back.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.ServiceModel;
 using Dorveren.Configurator.ServiceContract.V3;
 using Dorveren.Configurator.ServiceContract.V3.OutputData;
 using V2 = Dorveren.Configurator.ServiceContract.V2;
+using static StandInServers.ContractCopy;
 
 namespace StandInServers
 {
@@ -57,40 +56,6 @@ namespace StandInServers
         }
 
         static V2.HeaderDetail ToV2(HeaderDetail headerDetail) => Copy<V2.HeaderDetail>(headerDetail);
-
-        static T Copy<T>(object value) => (T)Copy(value, typeof(T));
-
-        /// <summary>A contract object as its twin of the other version: members by name, enum values by member name, lists item by item.</summary>
-        static object Copy(object value, Type type)
-        {
-            if (value == null || type.IsValueType && !type.IsEnum || type == typeof(string) || type == typeof(byte[]))
-                return value;
-            if (type.IsEnum)
-                return Enum.Parse(type, value.ToString());
-            if (type.IsArray || type.IsGenericType)
-            {
-                var itemType = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
-                var items = ((IEnumerable)value).Cast<object>().Select(item => Copy(item, itemType)).ToList();
-                var array = Array.CreateInstance(itemType, items.Count);
-                for (var i = 0; i < items.Count; i++)
-                    array.SetValue(items[i], i);
-                return type.IsArray ? (object)array : Activator.CreateInstance(typeof(List<>).MakeGenericType(itemType), array);
-            }
-            var copy = Activator.CreateInstance(type);
-            foreach (var field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                var source = value.GetType().GetField(field.Name);
-                if (source != null)
-                    field.SetValue(copy, Copy(source.GetValue(value), field.FieldType));
-            }
-            foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite))
-            {
-                var source = value.GetType().GetProperty(property.Name);
-                if (source != null)
-                    property.SetValue(copy, Copy(source.GetValue(value), property.PropertyType));
-            }
-            return copy;
-        }
 
         public ConfigurationSummary Configure(InputParameters inputParameters) => Copy<ConfigurationSummary>(v2.Configure(ToV2(inputParameters)));
 
