@@ -21,7 +21,7 @@ namespace NormeZo
         /// </summary>
         public static T LoadFromXml<T>(string fileName)
         {
-            using (FileStream stream = new FileStream(fileName, FileMode.Open))
+            using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
             {
                 System.Xml.Serialization.XmlSerializer xmlSerializer = new System.Xml.Serialization.XmlSerializer(typeof(T));
                 return (T)xmlSerializer.Deserialize(stream);
