@@ -175,14 +175,16 @@ namespace DalnoNix
 		private bool CopyPosition()
 		{
 			bool Result = false;
+			AOPServiceClient svc = null;
 			try
 			{
-				AOPServiceClient svc = new AOPServiceClient();
+				svc = new AOPServiceClient();
 				Result = svc.CopyKonfigurationPosition(m_Token, m_QuavitecData.OrderID, m_QuavitecData.NewOrderID);
 				svc.Close();
 			}
 			catch (Exception)
 			{
+				svc?.Abort();
 				MessageBox.Show(this, "Füllung konnte nicht kopiert werden!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			return Result;
@@ -198,11 +200,11 @@ namespace DalnoNix
 			string url = GetSetting("TorvavikUrl", "https://filling-configurator.example/aopweb");
 			StringBuilder sb = new StringBuilder();
 			sb.Append(url + "/?");
-			sb.Append("token=" + m_Token);
-			sb.Append("&transkey=" + m_QuavitecData.OrderID);
+			sb.Append("token=" + System.Net.WebUtility.UrlEncode(m_Token));
+			sb.Append("&transkey=" + System.Net.WebUtility.UrlEncode(m_QuavitecData.OrderID));
 			sb.Append("&session_token=" + m_SessionToken);
-			sb.Append("&kommission=" + m_QuavitecData.Commission);
-			sb.Append("&profilhersteller=" + m_QuavitecData.Profile);
+			sb.Append("&kommission=" + System.Net.WebUtility.UrlEncode(m_QuavitecData.Commission));
+			sb.Append("&profilhersteller=" + System.Net.WebUtility.UrlEncode(m_QuavitecData.Profile));
 			sb.Append("&sprache=D");
 			sb.Append("&spracheausgabe=D");
 			// NEW sends mode N and CHG sends mode B. Any other action sends no mode.
@@ -217,7 +219,7 @@ namespace DalnoNix
 					sb.Append("&mode=B");
 				}
 			}
-			sb.Append("&modelle=" + TorvavikModell);
+			sb.Append("&modelle=" + System.Net.WebUtility.UrlEncode(TorvavikModell));
 
 			Uri uri = new Uri(sb.ToString());
 			webBrowser.Navigate(uri);
@@ -245,7 +247,7 @@ namespace DalnoNix
 			// failed download for the caller.
 			if ((url != null) && (fileName != null) && (url.Length > 0) && (fileName.Length > 0))
 			{
-				string dir = Path.GetDirectoryName(fileName);
+				string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
 				if (!Directory.Exists(dir))
 				{
 					Directory.CreateDirectory(dir);
@@ -266,7 +268,8 @@ namespace DalnoNix
 					catch (Exception ex)
 					{
 						string msg = url + Environment.NewLine + ex.Message;
-						MessageBox.Show(this, msg, titel, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						// The sketches are downloaded in the background worker; the message is shown on the form's thread.
+						Invoke(new Action(() => MessageBox.Show(this, msg, titel, MessageBoxButtons.OK, MessageBoxIcon.Error)));
 					}
 				}
 			}
@@ -445,9 +448,10 @@ namespace DalnoNix
 
 		private void SetBrowserFeatureControlKey(string aFeature, string anAppName, int aValue)
 		{
-			Microsoft.Win32.RegistryKey feautureControlKey;
-			feautureControlKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\" + aFeature, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
-			feautureControlKey.SetValue(anAppName, aValue, Microsoft.Win32.RegistryValueKind.DWord);
+			using (Microsoft.Win32.RegistryKey feautureControlKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\" + aFeature, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
+			{
+				feautureControlKey.SetValue(anAppName, aValue, Microsoft.Win32.RegistryValueKind.DWord);
+			}
 		}
 		private void SetBrowserFeatureControl()
 		{

@@ -122,14 +122,13 @@ namespace SolveRo
             // Url aufbauen
             var sb = new StringBuilder();
             sb.Append(url + "/?");
-            // The JSON and the order fields are appended without URL encoding.
-            sb.Append("modelle=" + jsonModelValue);
+            sb.Append("modelle=" + WebUtility.UrlEncode(jsonModelValue));
             sb.Append("&showrahmen=0");
-            sb.Append("&token=" + m_Token);
-            sb.Append("&transkey=" + m_QuavitecData.OrderID);
-            sb.Append("&kommission=" + m_QuavitecData.Commission);
-            sb.Append("&profil=" + m_QuavitecData.Profile);
-            sb.Append("&clerk=" + m_QuavitecData.Clerk);  // -ClerkID
+            sb.Append("&token=" + WebUtility.UrlEncode(m_Token));
+            sb.Append("&transkey=" + WebUtility.UrlEncode(m_QuavitecData.OrderID));
+            sb.Append("&kommission=" + WebUtility.UrlEncode(m_QuavitecData.Commission));
+            sb.Append("&profil=" + WebUtility.UrlEncode(m_QuavitecData.Profile));
+            sb.Append("&clerk=" + WebUtility.UrlEncode(m_QuavitecData.Clerk));  // -ClerkID
             sb.Append("&close=2");
             sb.Append("&documents=1");
 
@@ -164,7 +163,9 @@ namespace SolveRo
         private bool CopyPosition()
         {
             var svcClient = new ServiceClient();
-            return svcClient.CopyKonfigurationPosition(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID, m_QuavitecData.NewOrderID, m_QuavitecData.NewPositionID);
+            var copied = svcClient.CopyKonfigurationPosition(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID, m_QuavitecData.NewOrderID, m_QuavitecData.NewPositionID);
+            svcClient.Close();
+            return copied;
         }
 
         //  Filling-Daten sichern + Dokumente von Modell holen und sichern
@@ -222,12 +223,12 @@ namespace SolveRo
                 m_QuavitecData.PositionText = konfJson.positionstext;
                 m_QuavitecData.Description = konfJson.modell.bezeichnung;
                 m_QuavitecData.Thickness = konfJson.staerke_fuellung;
-                // Double.Parse uses the current culture, so ug and up must use that culture's
-                // decimal separator. A null or malformed value throws here, and the output file is
-                // then not written.
-                m_QuavitecData.Ug_Value = Double.Parse(konfJson.ug);
-                m_QuavitecData.Up_Value = Double.Parse(konfJson.up);
+                // ug and up come with a decimal point, whatever the culture of this machine. A null
+                // or malformed value throws here, and the output file is then not written.
+                m_QuavitecData.Ug_Value = Double.Parse(konfJson.ug, System.Globalization.CultureInfo.InvariantCulture);
+                m_QuavitecData.Up_Value = Double.Parse(konfJson.up, System.Globalization.CultureInfo.InvariantCulture);
             }
+            svcClient.Close();
             //  Daten als XML-File sichern
             ZalderenFillingHelperXml.SaveToXml(m_QuavitecData, fileName);
         }
@@ -283,7 +284,7 @@ namespace SolveRo
                     {
                         if (fileName.Length > 0)
                         {
-                            string dir = Path.GetDirectoryName(fileName);
+                            string dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
                             if (!Directory.Exists(dir))
                             {
                                 ShowStack($"Create directory {dir}");

@@ -14,6 +14,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -97,9 +98,9 @@ namespace StandInServers
                 din_richtung = din,
                 staerke_fuellung = staerke,
                 preis = (double)modell.Attribute("preis"),
-                // in this machine's culture, as SolveRo reads them with Double.Parse
-                ug = ((double)modell.Attribute("ug")).ToString(),
-                up = ((double)modell.Attribute("up")).ToString(),
+                // with a decimal point, as the designer service sends them
+                ug = ((double)modell.Attribute("ug")).ToString(CultureInfo.InvariantCulture),
+                up = ((double)modell.Attribute("up")).ToString(CultureInfo.InvariantCulture),
                 positionstext = $"Füllung {bezeichnung}, DIN {din}, {staerke} mm",
                 informationen = information,
             };

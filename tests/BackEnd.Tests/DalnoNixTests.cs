@@ -28,7 +28,7 @@ namespace BackEnd.Tests
             dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "dalnonix-" + Guid.NewGuid())).FullName;
             var data = new QuavitecData
             {
-                Action = (int)action, OrderID = orderID, NewOrderID = orderID + "-K", ModelID = "4712", PositionID = "1", Material = "ALU",
+                Action = (int)action, OrderID = orderID, NewOrderID = orderID + "-K", ModelID = "4712", PositionID = "1", Material = "ALU", Commission = "Haus #3 & Garage",
                 DoorType = 1, MinThickness = 21, MaxThickness = 65, FittingDirection = 1, PictureFileOutside = dir + "/aussen.png",
                 PictureFileInside = dir + "/innen.png", DocumentFile = dir + "/angebot.pdf", SketchFiles = dir + "/skizze",
             };

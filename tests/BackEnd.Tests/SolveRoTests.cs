@@ -16,7 +16,7 @@ namespace BackEnd.Tests
             var inFile = Path.GetTempFileName();
             var outFile = inFile + ".out.xml";
             ZalderenFillingHelperXml.SaveToXml(input, inFile);
-            using (var program = Process.Start(new ProcessStartInfo(Path.Combine(StandIn.Root, "run"), $"SolveRo /InFile={inFile} /OutFile={outFile}") { UseShellExecute = false }))
+            using (var program = Process.Start(new ProcessStartInfo(Path.Combine(StandIn.Root, "run"), $"SolveRo /InFile={inFile} /OutFile={outFile}") { UseShellExecute = false, EnvironmentVariables = { ["LANG"] = "de_DE.UTF-8" } }))
             {
                 if (closePage)
                     using (var press = Process.Start("xdotool", "search --sync --onlyvisible --name ^window.close mousemove --window %1 10 5 click 1"))
@@ -36,7 +36,7 @@ namespace BackEnd.Tests
             return new QuavitecData
             {
                 Action = action, OrderID = order, PositionID = position, ModelID = model, FittingDirection = (int)direction,
-                MinThickness = 40, MaxThickness = 52,
+                MinThickness = 40, MaxThickness = 52, Material = "Holz & Glas", Commission = "Haus #3",
                 DxfFile = Path.Combine(dir, "door.dxf"), PictureFileOutside = Path.Combine(dir, "outside.png"),
                 PictureFileInside = Path.Combine(dir, "inside.png"), DocumentFile = Path.Combine(dir, "door.pdf"),
             };
