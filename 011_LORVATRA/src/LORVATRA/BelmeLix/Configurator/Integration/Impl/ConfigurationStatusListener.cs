@@ -287,7 +287,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 				Callback = callback;
 				ErrorCallback = errorCallback;
 				Timeout = timeout;
-				StartTime = DateTime.Now;
+				StartTime = DateTime.UtcNow;
 			}
 
 			public HeaderDetail HeaderDetail { get; private set; }
@@ -301,7 +301,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 			{
 				// For example, a 30-second timeout started at 10:00:00 reports true from just
 				// after 10:00:30, checked at most once per polling pass.
-				get { return DateTime.Now - StartTime > Timeout; }
+				get { return DateTime.UtcNow - StartTime > Timeout; }
 			}
 		}
 	}

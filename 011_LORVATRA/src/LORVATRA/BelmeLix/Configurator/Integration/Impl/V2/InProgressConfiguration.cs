@@ -14,9 +14,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
             Callback = backgroundConfigurationRequest.Callback;
             ErrorCallback = backgroundConfigurationRequest.ErrorCallback;
             Timeout = timeout;
-            // Uses local time; a clock change while waiting shifts the moment the request counts
-            // as timed out.
-            StartTime = DateTime.Now;
+            // UTC, so a daylight-saving change while waiting does not shift the moment the request
+            // counts as timed out.
+            StartTime = DateTime.UtcNow;
         }
 
         public InputParameters InputParameters { get; private set; }
@@ -30,6 +30,6 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         /// Strictly greater, so a zero timeout expires on the first check after any time has
         /// passed.
         /// </summary>
-        public bool HasTimedOut { get { return DateTime.Now - StartTime > Timeout; } }
+        public bool HasTimedOut { get { return DateTime.UtcNow - StartTime > Timeout; } }
     }
 }

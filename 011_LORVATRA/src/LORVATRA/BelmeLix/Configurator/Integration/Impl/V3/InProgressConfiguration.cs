@@ -15,9 +15,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             Callback = backgroundConfigurationRequest.Callback;
             ErrorCallback = backgroundConfigurationRequest.ErrorCallback;
             Timeout = timeout;
-            // Local time, so a daylight-saving change can shorten or lengthen the effective
-            // timeout by the clock shift.
-            StartTime = DateTime.Now;
+            // UTC, so a daylight-saving change does not shorten or lengthen the timeout.
+            StartTime = DateTime.UtcNow;
         }
 
         public InputParameters InputParameters { get; private set; }
@@ -40,7 +39,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         {
             // Strictly greater, so a zero timeout expires on the first check after any time has
             // passed.
-            get { return DateTime.Now - StartTime > Timeout; }
+            get { return DateTime.UtcNow - StartTime > Timeout; }
         }
     }
 }
