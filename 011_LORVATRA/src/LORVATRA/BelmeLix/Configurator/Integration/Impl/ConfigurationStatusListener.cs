@@ -173,9 +173,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 		{
 			// Every entry with the same header and detail is matched, so duplicate registrations
 			// for one configuration are all notified by a single result.
-			configurations = _inProgressConfigurations.Where(x =>
-			                                                 (x.HeaderDetail.Detail == headerDetail.Detail)
-			                                                 && (x.HeaderDetail.Header == headerDetail.Header)).ToList();
+			configurations = _inProgressConfigurations.Where(x => x.HeaderDetail.Equals(headerDetail)).ToList();
 			return configurations.Any();
 		}
 

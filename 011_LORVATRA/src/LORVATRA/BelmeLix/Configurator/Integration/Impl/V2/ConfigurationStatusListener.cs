@@ -193,7 +193,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         {
             // Returns a copy, so callers can remove the found entries from the list while
             // iterating it.
-            configurations = _inProgressConfigurations.Where(x => x.DetailId == headerDetail.Detail && x.HeaderId == headerDetail.Header).ToList();
+            configurations = _inProgressConfigurations.Where(x => headerDetail.Equals(new HeaderDetail(x.HeaderId, x.DetailId))).ToList();
             return configurations.Any();
         }
 

@@ -209,7 +209,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             // A LINQ snapshot, so callers can remove entries from the list while iterating the
             // result.
             configurations = _inProgressConfigurations
-                .Where(x => x.DetailId == headerDetail.Detail && x.HeaderId == headerDetail.Header)
+                .Where(x => headerDetail.Equals(new HeaderDetail(x.HeaderId, x.DetailId)))
                 .ToList();
 
             return configurations.Any();
