@@ -166,6 +166,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
                 case DataType.ArrayArray:
                 case DataType.UnassignedArray:
                 case DataType.Unassigned:
+                case DataType.DateTimeArray:
                     {
                         // Array, collection and unassigned types cannot be built from one string,
                         // so these always throw.
