@@ -53,8 +53,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data {
         /// <param name="other">The other.</param>
         /// <returns><c>true</c> if Equals, <c>false</c> otherwise..</returns>
         public bool Equals(CommitParameterArray other) {
-            // List<T> does not override Equals, so this compares references, not elements.
-            return base.Equals(other);
+            // Equal when the array type and the elements, in order, are equal.
+            return other != null && this.Type == other.Type && this.SequenceEqual(other);
         }
 
         /// <summary>
@@ -71,7 +71,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data {
         /// </summary>
         /// <returns>System.Int32.</returns>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return (int)this.Type ^ this.Count;
         }
 
         private static void EnsureType(DataType expectedType, CommitParameter element) {

@@ -89,7 +89,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
         /// </summary>
         /// <returns>System.Int32.</returns>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            // Built from the names alone, ignoring case as the keys do, so equal collections hash alike.
+            return this.Keys.Aggregate(this.Count, (hash, name) => hash ^ StringComparer.OrdinalIgnoreCase.GetHashCode(name));
         }
         #endregion // IEquatable<CommitParameterCollection>
     }
