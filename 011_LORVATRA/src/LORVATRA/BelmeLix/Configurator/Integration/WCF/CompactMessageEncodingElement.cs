@@ -33,7 +33,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.WCF
         public override Type BindingElementType
         {
             // Override BindingElementType
-            get { return typeof(CompactMessageEncodingElement); }
+            get { return typeof(CompactMessageEncodingBindingElement); }
         }
 
         /// <summary>
@@ -81,11 +81,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.WCF
             // Cast to our binding element type
             CompactMessageEncodingBindingElement msgEncoding = (CompactMessageEncodingBindingElement)(object)bindingElement;
 
-            // This rejects the section only when all three inner encoder elements are present at
-            // the same time.
-            if ((this.TextMessageEncodingElement.ElementInformation.IsPresent) &&
-                (this.BinaryMessageEncodingElement.ElementInformation.IsPresent) &&
-                (this.MtomMessageEncodingElement.ElementInformation.IsPresent))
+            // This rejects the section when more than one inner encoder element is present.
+            if ((this.TextMessageEncodingElement.ElementInformation.IsPresent ? 1 : 0) +
+                (this.BinaryMessageEncodingElement.ElementInformation.IsPresent ? 1 : 0) +
+                (this.MtomMessageEncodingElement.ElementInformation.IsPresent ? 1 : 0) > 1)
             {
                 // Configuration error: both encodings were specificed - Need to specifiy one or the other
                 throw new ConfigurationErrorsException(
@@ -105,9 +104,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.WCF
                     "'textMessageEncoding' or 'binaryMessageEncoding'");
             }
 
-            // The checks run in a fixed order: text, then binary, then MTOM. If more than one
-            // element is present and the check above did not throw, the first match in this order
-            // wins and the others are ignored.
+            // Exactly one inner encoder element is present here; it is looked for in the order text,
+            // binary, MTOM.
             if (this.TextMessageEncodingElement.ElementInformation.IsPresent)
             {
                 // SOAP1.1 or SOAP1.2 using Text encoding
