@@ -52,7 +52,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 
             // Creates an empty binding of the matching kind, then copies the configured settings
             // onto it.
-            var binding = SelectBinding(bindingConfigurationElement);
+            var binding = SelectBinding(bindingConfigurationElement) ?? (Binding)Activator.CreateInstance(bindingCollectionElement.BindingType);
             if (bindingConfigurationElement != null)
                 bindingConfigurationElement.ApplyConfiguration(binding);
             return binding;

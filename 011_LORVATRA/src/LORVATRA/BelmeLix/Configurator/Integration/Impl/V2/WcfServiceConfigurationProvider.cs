@@ -56,7 +56,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
             }
 
             var configurationElement = bindingCollectionElement.ConfiguredBindings[0];
-            var wcfBinding = SelectBinding(configurationElement);
+            var wcfBinding = SelectBinding(configurationElement) ?? (Binding)Activator.CreateInstance(bindingCollectionElement.BindingType);
             if (configurationElement != null)
             {
                 configurationElement.ApplyConfiguration(wcfBinding);

@@ -48,7 +48,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             }
             // Only the first configured binding of that binding type is taken.
             var bindingConfiguration = bindingCollectionElement.ConfiguredBindings[0];
-            var binding = SelectBinding(bindingConfiguration);
+            var binding = SelectBinding(bindingConfiguration) ?? (Binding)Activator.CreateInstance(bindingCollectionElement.BindingType);
             if (bindingConfiguration != null)
             {
                 // Settings from the file override the defaults of the newly created binding.
