@@ -88,8 +88,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             // Do the Asynchronous invocation
             ConfigureAsync(inputParameters, callback, errorCallback, timeout);
 
-            // wait for the callback event (triggered in WCF thread) up to the given timeout
-            configCompleteEvent.WaitOne(timeout);
+            // wait for the callback event (triggered in WCF thread) up to the given timeout; the
+            // event is released only once a callback has fired, since a late one may still signal it
+            if (configCompleteEvent.WaitOne(timeout))
+                configCompleteEvent.Dispose();
 
             // give out error
             if (resultError != null)

@@ -62,8 +62,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 timeout);
             // If the timeout elapses before either callback fires, WaitOne returns false and
             // nothing is thrown; the method then returns null, so callers must treat null as "not
-            // finished in time" rather than as a result.
-            configCompleteEvent.WaitOne(timeout);
+            // finished in time" rather than as a result. The event is released only once a
+            // callback has fired, since a late callback may still signal it.
+            if (configCompleteEvent.WaitOne(timeout))
+                configCompleteEvent.Dispose();
             if (resultError != null)
             {
                 // Rethrowing here resets the stack trace of the exception raised on the listener's
