@@ -173,9 +173,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 		{
 			// Every entry with the same header and detail is matched, so duplicate registrations
 			// for one configuration are all notified by a single result.
-			configurations = _inProgressConfigurations.Where(x =>
-			                                                 (x.HeaderDetail.Detail == headerDetail.Detail)
-			                                                 && (x.HeaderDetail.Header == headerDetail.Header)).ToList();
+			configurations = _inProgressConfigurations.Where(x => x.HeaderDetail.Equals(headerDetail)).ToList();
 			return configurations.Any();
 		}
 
@@ -287,7 +285,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 				Callback = callback;
 				ErrorCallback = errorCallback;
 				Timeout = timeout;
-				StartTime = DateTime.Now;
+				StartTime = DateTime.UtcNow;
 			}
 
 			public HeaderDetail HeaderDetail { get; private set; }
@@ -301,7 +299,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 			{
 				// For example, a 30-second timeout started at 10:00:00 reports true from just
 				// after 10:00:30, checked at most once per polling pass.
-				get { return DateTime.Now - StartTime > Timeout; }
+				get { return DateTime.UtcNow - StartTime > Timeout; }
 			}
 		}
 	}
