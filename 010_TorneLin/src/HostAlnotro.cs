@@ -446,7 +446,8 @@ namespace TorneLin
 
         /// <summary>
         /// Maps the configurator result to the host result; any result other than OK, Cancelled or
-        /// Error becomes NoChange.
+        /// Error becomes NoChange, and an OK result whose configuration cannot be loaded becomes
+        /// Error.
         /// </summary>
         private RolloOutputDataType EvaluateConfiguration(ConfigurationSummary configSummary)
         {
@@ -480,6 +481,14 @@ namespace TorneLin
                 // The full configuration is loaded only for OK results; its Components supply box
                 // data and per-element dimensions and sides.
                 Configuration configuration = LoadConfiguration(configSummary.HeaderId, configSummary.DetailId);
+
+                // LoadConfiguration has shown why it failed; without the configuration the result
+                // is an Error.
+                if (configuration == null)
+                {
+                    rolloResultInformation.Result = RolloResult.Error;
+                    return rolloResultInformation;
+                }
 
                 rolloResultInformation.HeaderID = configSummary.HeaderId;
                 rolloResultInformation.DetailID = configSummary.DetailId;

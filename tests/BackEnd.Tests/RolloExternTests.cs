@@ -9,6 +9,7 @@ using TorneLin;
 using TorneLinForm;
 using Xunit;
 using static RolloLib.RolloEnums;
+using Lorvatra = LORVATRA.BelmeLix.Configurator.Integration.Data;
 
 namespace BackEnd.Tests
 {
@@ -62,6 +63,24 @@ namespace BackEnd.Tests
 
             var modified = Start(Input(RolloAction.Modify, "BG", true, RolloOperationSideQuavitec.Links, 850));
             Assert.Equal("Aufsatzrollladen AluTop Kasten 205, 1 Element(e): 850 x 1200 mm L", modified.Description);
+        }
+
+        [Fact]
+        public void AnOkResultWhoseConfigurationCannotBeLoadedEndsTheWaitWithError()
+        {
+            var host = new HostAlnotro();
+            var summary = new Lorvatra.ConfigurationSummary("", Lorvatra.ConfigurationResult.Success, new Lorvatra.InputParameters { HeaderId = "MISSING", DetailId = "D1" },
+                new[] { new Lorvatra.CommitParameter("CfgDescription", "TOP"), new Lorvatra.CommitParameter("ConfiguredPrice", (double?)100d) }, null, null, null, null, null);
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible)?.Close();
+                timer.Start();
+                // the background run's callback, as LORVATRA calls it
+                typeof(HostAlnotro).GetMethod("ConfigSumCallBack", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host, new object[] { summary });
+            }
+
+            var result = (RolloOutputDataType)typeof(HostAlnotro).GetField("m_Result", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+            Assert.Equal(RolloResult.Error, result.Result);
         }
 
         [Fact]
