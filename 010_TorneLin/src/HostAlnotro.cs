@@ -18,7 +18,8 @@ namespace TorneLin
 
         private HostServices m_Host;
 
-        RolloOutputDataType m_Result;
+        // Set by the background callbacks on LORVATRA's threads while StartConfiguration polls it.
+        volatile RolloOutputDataType m_Result;
 
         #endregion
 
@@ -298,9 +299,20 @@ namespace TorneLin
             m_Result = errorResult;
         }
 
+        /// <summary>
+        /// A failure while evaluating is shown and stored as an Error result, so the background
+        /// wait ends; LORVATRA would otherwise drop the exception on its thread.
+        /// </summary>
         private void ConfigSumCallBack(ConfigurationSummary configSum)
         {
-            m_Result = EvaluateConfiguration(configSum);
+            try
+            {
+                m_Result = EvaluateConfiguration(configSum);
+            }
+            catch (Exception ex)
+            {
+                InputParamErrorCallBack(configSum?.InputParameters, ex);
+            }
         }
 
         #endregion
