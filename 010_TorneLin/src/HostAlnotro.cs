@@ -694,8 +694,8 @@ namespace TorneLin
 
         /// <summary>
         /// Reverse of OperationSideQuavitecToAlnotro. LeftContinuous sets thisAC and RightContinuous
-        /// sets nextAC. Element 1 maps Left to Links and Right or RightContinuous to Rechts; later
-        /// elements get a side only when not joined to the previous axle, otherwise None.
+        /// sets nextAC. Left maps to Links and Right or RightContinuous to Rechts; elements after
+        /// the first get a side only when not joined to the previous axle, otherwise None.
         /// </summary>
         private RolloOperationSideQuavitec OperationSideAlnotroToQuavitec(RolloOperationSideAlnotro alnotroSide, int idx, ref bool thisAC, ref bool nextAC)
         {
@@ -719,7 +719,7 @@ namespace TorneLin
                 {
                     if (alnotroSide == RolloOperationSideAlnotro.Left)
                         osZalderen = RolloOperationSideQuavitec.Links;
-                    else if (alnotroSide == RolloOperationSideAlnotro.Right)
+                    else if (alnotroSide == RolloOperationSideAlnotro.Right || alnotroSide == RolloOperationSideAlnotro.RightContinuous)
                         osZalderen = RolloOperationSideQuavitec.Rechts;
                 }
             }
