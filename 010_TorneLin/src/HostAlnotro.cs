@@ -649,16 +649,16 @@ namespace TorneLin
                 osZalderen = actElm.OperationSide;
 
             // The single-side path is taken for a non-continuous element not operated right, or
-            // whenever the next element starts its own axle; otherwise the side is shared along a
-            // continuous axle.
-            if((!actElm.AxleContinuous && (osZalderen != RolloOperationSideQuavitec.Rechts)) || (nextElm != null && !nextElm.AxleContinuous))
+            // for an element operated right whose axle ends before the next element; otherwise
+            // the side is shared along a continuous axle.
+            if((!actElm.AxleContinuous && (osZalderen != RolloOperationSideQuavitec.Rechts)) || (nextElm != null && !nextElm.AxleContinuous && osZalderen == RolloOperationSideQuavitec.Rechts))
             {
                 osAlnotro = GetAlnotroOpeationSide(osZalderen);
             }
             else
             {
-                // A middle element of a continuous axle gets the continuous variant of the carried
-                // side, for example Links becomes LeftContinuous.
+                // An element followed by another gets the continuous variant of the carried side,
+                // for example Links becomes LeftContinuous, also where its axle ends there.
                 if (nextElm != null)
                 {
                     switch (osZalderen)

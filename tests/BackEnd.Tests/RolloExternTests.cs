@@ -66,6 +66,19 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void BackgroundAddKeepsTheAxlesThatStartAfterTheFirstElement()
+        {
+            var input = Input(RolloAction.Add, "AX", true, RolloOperationSideQuavitec.Links, 800, 900, 1000, 1100);
+            input.ElementList[2].OperationSide = RolloOperationSideQuavitec.Rechts;
+            input.ElementList[2].AxleContinuous = false;
+
+            var added = Start(input);
+            Assert.EndsWith("800 x 1200 mm L; 900 x 1200 mm LD; 1000 x 1200 mm RD; 1100 x 1200 mm R", added.Description);
+            Assert.Equal(new[] { RolloOperationSideQuavitec.Links, RolloOperationSideQuavitec.None, RolloOperationSideQuavitec.Rechts, RolloOperationSideQuavitec.None }, added.ElementList.Select(e => e.OperationSide).ToArray());
+            Assert.Equal(new[] { false, true, false, true }, added.ElementList.Select(e => e.AxleContinuous));
+        }
+
+        [Fact]
         public void AnOkResultWhoseConfigurationCannotBeLoadedEndsTheWaitWithError()
         {
             var host = new HostAlnotro();
