@@ -169,6 +169,7 @@ namespace TorneLin
             // Runs for both OK and Cancelled, so choices edited in the dialog are remembered even
             // when no order is sent.
             SaveDefaultPlaceOrder(formPlaceOrder.AlnotroPlaceOrder);
+            formPlaceOrder.Dispose();
 
             return RolloOutPut;
         }
