@@ -18,7 +18,8 @@ namespace TorneLin
 
         private HostServices m_Host;
 
-        RolloOutputDataType m_Result;
+        // Set by the background callbacks on LORVATRA's threads while StartConfiguration polls it.
+        volatile RolloOutputDataType m_Result;
 
         #endregion
 
@@ -168,6 +169,7 @@ namespace TorneLin
             // Runs for both OK and Cancelled, so choices edited in the dialog are remembered even
             // when no order is sent.
             SaveDefaultPlaceOrder(formPlaceOrder.AlnotroPlaceOrder);
+            formPlaceOrder.Dispose();
 
             return RolloOutPut;
         }
@@ -298,9 +300,20 @@ namespace TorneLin
             m_Result = errorResult;
         }
 
+        /// <summary>
+        /// A failure while evaluating is shown and stored as an Error result, so the background
+        /// wait ends; LORVATRA would otherwise drop the exception on its thread.
+        /// </summary>
         private void ConfigSumCallBack(ConfigurationSummary configSum)
         {
-            m_Result = EvaluateConfiguration(configSum);
+            try
+            {
+                m_Result = EvaluateConfiguration(configSum);
+            }
+            catch (Exception ex)
+            {
+                InputParamErrorCallBack(configSum?.InputParameters, ex);
+            }
         }
 
         #endregion
@@ -446,7 +459,8 @@ namespace TorneLin
 
         /// <summary>
         /// Maps the configurator result to the host result; any result other than OK, Cancelled or
-        /// Error becomes NoChange.
+        /// Error becomes NoChange, and an OK result whose configuration cannot be loaded becomes
+        /// Error.
         /// </summary>
         private RolloOutputDataType EvaluateConfiguration(ConfigurationSummary configSummary)
         {
@@ -480,6 +494,14 @@ namespace TorneLin
                 // The full configuration is loaded only for OK results; its Components supply box
                 // data and per-element dimensions and sides.
                 Configuration configuration = LoadConfiguration(configSummary.HeaderId, configSummary.DetailId);
+
+                // LoadConfiguration has shown why it failed; without the configuration the result
+                // is an Error.
+                if (configuration == null)
+                {
+                    rolloResultInformation.Result = RolloResult.Error;
+                    return rolloResultInformation;
+                }
 
                 rolloResultInformation.HeaderID = configSummary.HeaderId;
                 rolloResultInformation.DetailID = configSummary.DetailId;
@@ -628,16 +650,16 @@ namespace TorneLin
                 osZalderen = actElm.OperationSide;
 
             // The single-side path is taken for a non-continuous element not operated right, or
-            // whenever the next element starts its own axle; otherwise the side is shared along a
-            // continuous axle.
-            if((!actElm.AxleContinuous && (osZalderen != RolloOperationSideQuavitec.Rechts)) || (nextElm != null && !nextElm.AxleContinuous))
+            // for an element operated right whose axle ends before the next element; otherwise
+            // the side is shared along a continuous axle.
+            if((!actElm.AxleContinuous && (osZalderen != RolloOperationSideQuavitec.Rechts)) || (nextElm != null && !nextElm.AxleContinuous && osZalderen == RolloOperationSideQuavitec.Rechts))
             {
                 osAlnotro = GetAlnotroOpeationSide(osZalderen);
             }
             else
             {
-                // A middle element of a continuous axle gets the continuous variant of the carried
-                // side, for example Links becomes LeftContinuous.
+                // An element followed by another gets the continuous variant of the carried side,
+                // for example Links becomes LeftContinuous, also where its axle ends there.
                 if (nextElm != null)
                 {
                     switch (osZalderen)
@@ -673,8 +695,8 @@ namespace TorneLin
 
         /// <summary>
         /// Reverse of OperationSideQuavitecToAlnotro. LeftContinuous sets thisAC and RightContinuous
-        /// sets nextAC. Element 1 maps Left to Links and Right or RightContinuous to Rechts; later
-        /// elements get a side only when not joined to the previous axle, otherwise None.
+        /// sets nextAC. Left maps to Links and Right or RightContinuous to Rechts; elements after
+        /// the first get a side only when not joined to the previous axle, otherwise None.
         /// </summary>
         private RolloOperationSideQuavitec OperationSideAlnotroToQuavitec(RolloOperationSideAlnotro alnotroSide, int idx, ref bool thisAC, ref bool nextAC)
         {
@@ -698,7 +720,7 @@ namespace TorneLin
                 {
                     if (alnotroSide == RolloOperationSideAlnotro.Left)
                         osZalderen = RolloOperationSideQuavitec.Links;
-                    else if (alnotroSide == RolloOperationSideAlnotro.Right)
+                    else if (alnotroSide == RolloOperationSideAlnotro.Right || alnotroSide == RolloOperationSideAlnotro.RightContinuous)
                         osZalderen = RolloOperationSideQuavitec.Rechts;
                 }
             }

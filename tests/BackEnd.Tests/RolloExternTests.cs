@@ -9,6 +9,7 @@ using TorneLin;
 using TorneLinForm;
 using Xunit;
 using static RolloLib.RolloEnums;
+using Lorvatra = LORVATRA.BelmeLix.Configurator.Integration.Data;
 
 namespace BackEnd.Tests
 {
@@ -62,6 +63,37 @@ namespace BackEnd.Tests
 
             var modified = Start(Input(RolloAction.Modify, "BG", true, RolloOperationSideQuavitec.Links, 850));
             Assert.Equal("Aufsatzrollladen AluTop Kasten 205, 1 Element(e): 850 x 1200 mm L", modified.Description);
+        }
+
+        [Fact]
+        public void BackgroundAddKeepsTheAxlesThatStartAfterTheFirstElement()
+        {
+            var input = Input(RolloAction.Add, "AX", true, RolloOperationSideQuavitec.Links, 800, 900, 1000, 1100);
+            input.ElementList[2].OperationSide = RolloOperationSideQuavitec.Rechts;
+            input.ElementList[2].AxleContinuous = false;
+
+            var added = Start(input);
+            Assert.EndsWith("800 x 1200 mm L; 900 x 1200 mm LD; 1000 x 1200 mm RD; 1100 x 1200 mm R", added.Description);
+            Assert.Equal(new[] { RolloOperationSideQuavitec.Links, RolloOperationSideQuavitec.None, RolloOperationSideQuavitec.Rechts, RolloOperationSideQuavitec.None }, added.ElementList.Select(e => e.OperationSide).ToArray());
+            Assert.Equal(new[] { false, true, false, true }, added.ElementList.Select(e => e.AxleContinuous));
+        }
+
+        [Fact]
+        public void AnOkResultWhoseConfigurationCannotBeLoadedEndsTheWaitWithError()
+        {
+            var host = new HostAlnotro();
+            var summary = new Lorvatra.ConfigurationSummary("", Lorvatra.ConfigurationResult.Success, new Lorvatra.InputParameters { HeaderId = "MISSING", DetailId = "D1" },
+                new[] { new Lorvatra.CommitParameter("CfgDescription", "TOP"), new Lorvatra.CommitParameter("ConfiguredPrice", (double?)100d) }, null, null, null, null, null);
+            using (var timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible)?.Close();
+                timer.Start();
+                // the background run's callback, as LORVATRA calls it
+                typeof(HostAlnotro).GetMethod("ConfigSumCallBack", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host, new object[] { summary });
+            }
+
+            var result = (RolloOutputDataType)typeof(HostAlnotro).GetField("m_Result", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host);
+            Assert.Equal(RolloResult.Error, result.Result);
         }
 
         [Fact]
