@@ -4,6 +4,7 @@ using System;
 using System.Configuration;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Text;
@@ -191,7 +192,7 @@ namespace ZalderenDormenia
             double d = 0;
             if (s != null)
             {
-                double.TryParse(s, out d);
+                double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out d);
             }
             return d;
         }

@@ -1,10 +1,12 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NormeZo;
+using VelviZo;
 using Xunit;
 using ZalderenDormenia;
 
@@ -101,6 +103,29 @@ namespace BackEnd.Tests
                 Assert.Equal(ResultType.Syserror, Configure(FaultyPosition, true).Result);
                 Assert.Equal(ResultType.Syserror, Configure("99999999-0000-4000-8000-000000000009", true).Result);
                 Assert.Equal(ResultType.Cancelled, Configure(Position, false).Result);
+            }
+        }
+
+        [Fact]
+        public void DecimalPointsFromTheServiceReadAlikeUnderACommaCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (new StandIn("dormenia"))
+                {
+                    var data = Configure(Position, true);
+                    Assert.Equal(0.7, data.Ug_Value);
+                    Assert.Equal(0.8, data.Up_Value);
+                }
+                var conf = DormeniaConvert.ToConf(new DormeniaConfigurationJson(false) { Price = "1385.5", Psi = "0.04" });
+                Assert.Equal(1385.5, conf.Price);
+                Assert.Equal(0.04, conf.Psi);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
             }
         }
 
