@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System.Globalization;
 using System.IO;
 using System.IO.Compression;
 
@@ -130,15 +131,15 @@ namespace VelviZo
 
 
         /// <summary>
-        /// Parses with the current culture, so "1.5" can read as 15 or fail where the decimal
-        /// separator is a comma; null or unparseable text gives 0.
+        /// Parses with the invariant culture, as the service writes a decimal point; null or
+        /// unparseable text gives 0.
         /// </summary>
         private static double TextToDouble(string s)
         {
             double res = 0;
             if (s != null)
             {
-                double.TryParse(s, out res);
+                double.TryParse(s, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out res);
             }
             return res;
         }
