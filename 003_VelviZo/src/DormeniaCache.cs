@@ -7,7 +7,7 @@ namespace VelviZo
     public static class DormeniaCache
     {
         /// <summary>
-        /// Walks the whole WinINet URL cache and deletes entries whose local file name contains the
+        /// Walks the whole WinINet URL cache and deletes entries whose source URL contains the
         /// configurator address.
         /// </summary>
         public static void ClearDormeniaInternetCache()
@@ -36,9 +36,9 @@ namespace VelviZo
                 // otherwise see a smaller value and report the buffer too small.
                 cacheEntryInfoBufferSizeInitial = cacheEntryInfoBufferSize;
 
-                if (Marshal.PtrToStringAnsi(internetCacheEntry.lpszLocalFileName).Contains("http://www.door-configurator.example/Configurator"))
+                if (Marshal.PtrToStringAnsi(internetCacheEntry.lpszSourceUrlName).Contains("http://www.door-configurator.example/Configurator"))
                 {
-                    WinINet.DeleteUrlCacheEntry(internetCacheEntry.lpszLocalFileName);
+                    WinINet.DeleteUrlCacheEntry(internetCacheEntry.lpszSourceUrlName);
                 }
 
                 if (!WinINet.FindNextUrlCacheEntry(enumHandle, cacheEntryInfo, ref cacheEntryInfoBufferSizeInitial))
