@@ -264,7 +264,7 @@ namespace ZalderenDormenia
             m.minthickness = 10;
             m.maxthickness = 60;
             string json = DormeniaConvert.ToJSon(new DormeniaModelJson[] { m });
-            sUrl.AppendFormat("&modelle={0}", json);
+            sUrl.AppendFormat("&modelle={0}", Uri.EscapeDataString(json));
 
             Uri u = new Uri(sUrl.ToString());
             webBrowser.Navigate(u);
