@@ -1,8 +1,13 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.ServiceModel.Channels;
 using LORVATRA.BelmeLix.Configurator.Integration;
+using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.WCF;
+using Microsoft.Win32;
 using Xunit;
+using Outputs = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs;
 
 namespace BackEnd.Tests
 {
@@ -43,6 +48,20 @@ namespace BackEnd.Tests
             Assert.Equal(method == CompressionMethod.GZip, stream.GetBuffer()[0] == 0x1f && stream.GetBuffer()[1] == 0x8b);
             Assert.Equal("urn:Configure", back.Headers.Action);
             Assert.Equal(new string('x', 5000), back.GetBody<string>());
+        }
+
+        [Fact]
+        public void EqualDetailsSummaryListsRapidOptionsAndParametersHashAlike()
+        {
+            Func<Detail> detail = () => new Detail(1, 1, "Base", "Base price", DetailType.Pricing, DataType.Number, "180.00");
+            Func<SummaryDetailList> list = () => new SummaryDetailList(new[] { new SummaryDetail(1, "CompBox.System", "System", "ALU39") });
+            var options = new RapidOptionList();
+            options.Add("roColour", (string)null);
+
+            Assert.Contains(detail(), new HashSet<Detail> { detail() });
+            Assert.Contains(list(), new HashSet<SummaryDetailList> { list() });
+            Assert.Single(new HashSet<RapidOption> { options["roColour"], options["roColour"].Clone() });
+            Assert.Contains(new IntegrationParameter("Quantity", 2m), new HashSet<IntegrationParameter> { new IntegrationParameter("quantity", 2m) });
         }
     }
 }

@@ -218,9 +218,11 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
         /// </summary>
         public override int GetHashCode()
         {
-            // Returns the reference-based hash, so two details that are equal can have different
-            // hash codes; they do not work reliably as dictionary or set keys.
-            return base.GetHashCode();
+            // Hashes the members Equals compares, so equal details hash alike.
+            return PrintSequence.GetHashCode()
+                   ^ (PrintCode == null ? 0 : PrintCode.GetHashCode())
+                   ^ (Description == null ? 0 : Description.GetHashCode())
+                   ^ (_Value == null ? 0 : _Value.GetHashCode());
         }
 
         #endregion

@@ -182,5 +182,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
 
             return true;
 		}
+
+        /// <summary>
+        /// Hashes the name without case and the value, as Equals compares them.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return (Name == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(Name)) ^ (Value == null ? 0 : Value.GetHashCode());
+        }
 	}
 }

@@ -95,9 +95,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
         /// </returns>
         public override int GetHashCode()
         {
-            // XOR of the three hashes, so equal instances always yield equal hashes. GetHashCode
-            // is called directly on Name and Value, so both must be non-null here.
-            return Name.GetHashCode() ^ Value.GetHashCode() ^ Type.GetHashCode();
+            // XOR of the three hashes, so equal instances always yield equal hashes; a null Name or
+            // Value hashes as 0, as Equals accepts nulls.
+            return (Name == null ? 0 : Name.GetHashCode()) ^ (Value == null ? 0 : Value.GetHashCode()) ^ Type.GetHashCode();
         }
 
         /// <summary>

@@ -63,7 +63,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data {
         /// </summary>
         /// <returns>System.Int32.</returns>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            // Built from the items in order, as Equals compares them, so equal lists hash alike.
+            int hash = 0;
+            foreach( var item in this ) {
+                hash = unchecked(hash * 31 + (item == null ? 0 : item.GetHashCode()));
+            }
+            return hash;
         }
         #endregion // IEquatable<SummaryDetailList>
     }
