@@ -63,5 +63,24 @@ namespace BackEnd.Tests
             Assert.Single(new HashSet<RapidOption> { options["roColour"], options["roColour"].Clone() });
             Assert.Contains(new IntegrationParameter("Quantity", 2m), new HashSet<IntegrationParameter> { new IntegrationParameter("quantity", 2m) });
         }
+
+        [Fact]
+        public void NullNumbersStayNullAndACloneKeepsAJsonObject()
+        {
+            var value = new Outputs.AttributeValue(DataType.Number, "1");
+            var parameters = new IntegrationParameterCollection();
+            parameters.AddJsonObject("Options", "{\"colour\":\"RAL9016\"}");
+            parameters.SetValue("Quantity", (int?)null);
+            parameters.SetValue("Weight", (double?)null);
+
+            value.SetValue((double?)null);
+            Assert.True(value.IsNull);
+            value.SetValue((int?)null);
+            Assert.True(value.IsNull);
+            var clone = parameters.Clone();
+            Assert.True(clone["Options"].IsJsonObject);
+            Assert.Null(clone["Quantity"].ValueAsInt);
+            Assert.Null(clone["Weight"].ValueAsDouble);
+        }
     }
 }

@@ -84,11 +84,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
         public IntegrationParameter Clone()
         {
             // Type is copied explicitly so the copy keeps the source's data type rather than
-            // whatever the name-only constructor leaves.
+            // whatever the name-only constructor leaves; IsJsonObject too, so a JSON object stays one.
             return new IntegrationParameter(Name)
                        {
                            Type = Type,
-                           Value = Value
+                           Value = Value,
+                           IsJsonObject = IsJsonObject
                        };
         }
 

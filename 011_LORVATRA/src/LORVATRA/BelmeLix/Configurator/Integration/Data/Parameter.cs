@@ -108,20 +108,20 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
 
         /// <summary>
         /// Doubles and ints are held as decimal, so Equals treats 2 and 2.0 alike; a null input
-        /// becomes 0, not null, because Convert.ToDecimal maps null to zero.
+        /// stays null.
         /// </summary>
         public void SetValue(double? value)
         {
             Type = DataType.Number;
             // Convert.ToDecimal throws OverflowException for a double outside decimal range, NaN
             // or infinity.
-            Value = Convert.ToDecimal(value);
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         public void SetValue(int? value)
         {
             Type = DataType.Number;
-            Value = Convert.ToDecimal(value);
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         public void SetValue(DateTime? value)

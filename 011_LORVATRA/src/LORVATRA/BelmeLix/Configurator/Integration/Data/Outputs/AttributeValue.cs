@@ -75,9 +75,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         public void SetValue(double? value)
         {
             Type = DataType.Number;
-            // Convert.ToDecimal on a null double? gives 0, not null, so unlike the bool and
-            // DateTime setters this one never stores null.
-            Value = Convert.ToDecimal(value);
+            // A null double stays null, as in the bool and DateTime setters.
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         /// <summary>
@@ -87,8 +86,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         public void SetValue(int? value)
         {
             Type = DataType.Number;
-            // A null int? is also stored as 0m rather than null.
-            Value = Convert.ToDecimal(value);
+            // A null int? stays null too.
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         /// <summary>
