@@ -82,5 +82,19 @@ namespace BackEnd.Tests
             Assert.Null(clone["Quantity"].ValueAsInt);
             Assert.Null(clone["Weight"].ValueAsDouble);
         }
+
+        [Fact]
+        public void AttributesAreReadAsDoubleDateTimeAndNullableTypes()
+        {
+            var attributes = new Outputs.AttributeCollection(new List<Outputs.Attribute>
+            {
+                new Outputs.Attribute { Name = "DimWidth", Value = new Outputs.AttributeValue(DataType.Number, "1000.5") },
+                new Outputs.Attribute { Name = "Delivery", Value = new Outputs.AttributeValue(DataType.DateTime, "2024-02-01") },
+            });
+
+            Assert.Equal(1000.5, attributes.GetAttributeOrDefault<double>("DimWidth"));
+            Assert.Equal(1000.5m, attributes.GetAttributeOrDefault<decimal?>("DimWidth"));
+            Assert.Equal(new DateTime(2024, 2, 1), attributes.GetAttributeOrDefault<DateTime>("Delivery"));
+        }
     }
 }

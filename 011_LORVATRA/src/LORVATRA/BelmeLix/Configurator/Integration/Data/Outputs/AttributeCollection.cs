@@ -33,9 +33,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
             }
             try
             {
-                // Types are chosen by their short name; any T not listed falls through to the
-                // string cast, which throws InvalidCastException unless T is string or object.
-                switch (typeof(T).Name.ToLowerInvariant())
+                // Types are chosen by their short name, a nullable T by that of its underlying type;
+                // any T not listed falls through to the string cast, which throws
+                // InvalidCastException unless T is string or object.
+                switch ((Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T)).Name.ToLowerInvariant())
                 {
                     case "decimal":
                         defaultValue = (T)(object)attributeWithName.Value.ValueAsDecimal.Value;
@@ -47,6 +48,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
                         break;
                     case "boolean":
                         defaultValue = (T)(object)attributeWithName.Value.ValueAsBool.Value;
+                        break;
+                    case "double":
+                        defaultValue = (T)(object)attributeWithName.Value.ValueAsDouble.Value;
+                        break;
+                    case "datetime":
+                        defaultValue = (T)(object)attributeWithName.Value.ValueAsDateTime.Value;
                         break;
                     default:
                         defaultValue = (T)(object)attributeWithName.Value.ValueAsString;
