@@ -64,6 +64,35 @@ namespace BackEnd.Tests
             Assert.Equal(ConfigurationMode.PostConfigurationRuleset, post.Mode);
         }
 
+        [Theory]
+        [InlineData(V1, null)]
+        [InlineData(V2, null)]
+        [InlineData(V3, "key")]
+        public void UnderACommaCultureIntegrationNumbersAndDatesGoAndComeBackInvariantly(string url, string apiKey)
+        {
+            var host = new Win.HostServices("Example", "Example", url, apiKey);
+            var input = Input("RATE" + url.Length);
+            input.IntegrationParameters.SetValue("ExchangeRate", 1.1m);
+            input.IntegrationParameters.SetValue("Delivery", (DateTime?)new DateTime(2024, 2, 1));
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var summary = host.RunBackground(input);
+
+                // TOP, one element 1000 x 1200: (180 + 35 + 92 * 1.0 * 1.2) * 1.1
+                Assert.Equal(357.94m, summary.CommitParameters["ConfiguredPrice"].ValueAsDecimal);
+                Assert.Equal(1.1m, summary.InputParameters.IntegrationParameters["ExchangeRate"].ValueAsDecimal);
+                Assert.Equal(new DateTime(2024, 2, 1), summary.InputParameters.IntegrationParameters["Delivery"].ValueAsDateTime);
+                Assert.Equal(12.5m, new LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.AttributeValue(DataType.Number, "12.5").ValueAsDecimal);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void WebInteractiveConfigurationIsCommittedWhenTheBrowserOpensItsPageAndCancelledOtherwise()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Data
 {
@@ -137,8 +138,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
         {
             // Every ValueAs getter returns null when the value is null; otherwise the Convert call
             // may throw FormatException or InvalidCastException if the stored type does not
-            // convert.
-            get { return Value != null ? Convert.ToString(Value) : null; }
+            // convert. The text is invariant, as the service contracts carry it, so 1.5 is "1.5"
+            // on every host.
+            get { return Value != null ? Convert.ToString(Value, CultureInfo.InvariantCulture) : null; }
         }
 
         public bool? ValueAsBool

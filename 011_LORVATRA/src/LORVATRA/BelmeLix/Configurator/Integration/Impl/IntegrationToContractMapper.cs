@@ -248,7 +248,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
                         new IntegrationParameter(param.Name, param.IsNull ? null : param.SimpleValue);
                 case Configurator.ServiceContract.DataType.Number:
                     return
-                        new IntegrationParameter(param.Name, param.IsNull ? (decimal?)null : Convert.ToDecimal(param.SimpleValue));
+                        new IntegrationParameter(param.Name, param.IsNull ? (decimal?)null : Convert.ToDecimal(param.SimpleValue, CultureInfo.InvariantCulture));
 
                 case Configurator.ServiceContract.DataType.Boolean:
                     return
@@ -256,7 +256,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 
                 case Configurator.ServiceContract.DataType.DateTime:
                     return
-                        new IntegrationParameter(param.Name, param.IsNull ? (DateTime?)null : Convert.ToDateTime(param.SimpleValue));
+                        new IntegrationParameter(param.Name, param.IsNull ? (DateTime?)null : Convert.ToDateTime(param.SimpleValue, CultureInfo.InvariantCulture));
 
                 // Array and collection types are rejected for integration parameters, even though
                 // commit parameters accept them.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
 {
@@ -133,9 +134,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         {
             get
             {
-                // A stored string is parsed with the current culture, so "12.5" can fail or be
-                // misread on locales that use a comma as the decimal separator.
-                return Value != null ? Convert.ToDecimal(Value) : (decimal?)null;
+                // A stored string is parsed with the invariant culture, so "12.5" reads the same
+                // on every locale.
+                return Value != null ? Convert.ToDecimal(Value, CultureInfo.InvariantCulture) : (decimal?)null;
             }
         }
 
@@ -146,7 +147,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         {
             get
             {
-                return Value != null ? Convert.ToDouble(Value) : (double?)null;
+                return Value != null ? Convert.ToDouble(Value, CultureInfo.InvariantCulture) : (double?)null;
 
             }
         }

@@ -440,15 +440,15 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
                 case Dorveren.Configurator.ServiceContract.V2.DataType.String:
                     return new LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationParameter(param.Name, param.IsNull ? null : param.SimpleValue);
                 case Dorveren.Configurator.ServiceContract.V2.DataType.Number:
-                    // Convert is called without a format provider, so these scalar values are
-                    // parsed with the thread's current culture. A null SimpleValue with IsNull
+                    // Numbers and dates are parsed with the invariant culture, as commit
+                    // parameters are. A null SimpleValue with IsNull
                     // false gives 0 or false for Number and Boolean, and DateTime.MinValue for
                     // DateTime.
-                    return new LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationParameter(param.Name, param.IsNull ? null : (decimal?)Convert.ToDecimal(param.SimpleValue));
+                    return new LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationParameter(param.Name, param.IsNull ? null : (decimal?)Convert.ToDecimal(param.SimpleValue, CultureInfo.InvariantCulture));
                 case Dorveren.Configurator.ServiceContract.V2.DataType.Boolean:
                     return new LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationParameter(param.Name, param.IsNull ? null : (bool?)Convert.ToBoolean(param.SimpleValue));
                 case Dorveren.Configurator.ServiceContract.V2.DataType.DateTime:
-                    return new LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationParameter(param.Name, param.IsNull ? null : (DateTime?)Convert.ToDateTime(param.SimpleValue));
+                    return new LORVATRA.BelmeLix.Configurator.Integration.Data.IntegrationParameter(param.Name, param.IsNull ? null : (DateTime?)Convert.ToDateTime(param.SimpleValue, CultureInfo.InvariantCulture));
 
 
                 // Arrays and collections are not supported.

@@ -400,10 +400,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                         IsJsonObject = param.IsJsonObject
                     };
                 case Dorveren.Configurator.ServiceContract.V3.DataType.Number:
-                    // Convert.ToDecimal uses the current culture here, unlike the CommitParameter
-                    // mapping, which uses InvariantCulture. A value such as "1.5" can therefore
-                    // parse differently depending on the host.
-                    return new IntegrationParameter(param.Name, param.IsNull ? (decimal?)null : Convert.ToDecimal(param.SimpleValue))
+                    // InvariantCulture, as in the CommitParameter mapping, so "1.5" reads the same
+                    // on every host.
+                    return new IntegrationParameter(param.Name, param.IsNull ? (decimal?)null : Convert.ToDecimal(param.SimpleValue, CultureInfo.InvariantCulture))
                     {
                         IsJsonObject = param.IsJsonObject
                     };
@@ -413,9 +412,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                         IsJsonObject = param.IsJsonObject
                     };
                 case Dorveren.Configurator.ServiceContract.V3.DataType.DateTime:
-                    // Convert.ToDateTime also uses the current culture, so the date format must
-                    // match the host settings.
-                    return new IntegrationParameter(param.Name, param.IsNull ? (DateTime?)null : Convert.ToDateTime(param.SimpleValue))
+                    return new IntegrationParameter(param.Name, param.IsNull ? (DateTime?)null : Convert.ToDateTime(param.SimpleValue, CultureInfo.InvariantCulture))
                     {
                         IsJsonObject = param.IsJsonObject
                     };
