@@ -68,6 +68,17 @@ namespace BackEnd.Tests
         [InlineData(V1, null)]
         [InlineData(V2, null)]
         [InlineData(V3, "key")]
+        public void ABackgroundConfigurationThatDoesNotAnswerInTimeThrowsATimeout(string url, string apiKey)
+        {
+            var host = new Win.HostServices("Example", "Example", url, apiKey) { ConfigurationTimeout = TimeSpan.Zero };
+
+            Assert.Throws<TimeoutException>(() => host.RunBackground(Input("LATE" + url.Length)));
+        }
+
+        [Theory]
+        [InlineData(V1, null)]
+        [InlineData(V2, null)]
+        [InlineData(V3, "key")]
         public void UnderACommaCultureIntegrationNumbersAndDatesGoAndComeBackInvariantly(string url, string apiKey)
         {
             var host = new Win.HostServices("Example", "Example", url, apiKey);

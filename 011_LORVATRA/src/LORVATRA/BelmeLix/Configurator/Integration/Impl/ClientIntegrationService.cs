@@ -89,7 +89,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             ConfigureAsync(inputParameters, callback, errorCallback, timeout);
 
             // wait for the callback event (triggered in WCF thread) up to the given timeout
-            configCompleteEvent.WaitOne(timeout);
+            if (!configCompleteEvent.WaitOne(timeout))
+                throw new TimeoutException("Configuration has timed out.");
 
             // give out error
             if (resultError != null)

@@ -54,10 +54,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2 {
                 configCompleteEvent.Set();
             }, timeout);
 
-            // WaitOne ignores its own result, so when the timeout passes with neither callback
-            // fired, this returns null rather than throwing; callers must treat a null summary as
-            // a timeout.
-            configCompleteEvent.WaitOne(timeout);
+            // When the timeout passes with neither callback fired, this throws a TimeoutException
+            // rather than returning null.
+            if (!configCompleteEvent.WaitOne(timeout))
+                throw new TimeoutException("Configuration has timed out.");
             // The exception reported through the error callback is rethrown here on the calling
             // thread, which resets its stack trace to this line.
             if (resultError != null)

@@ -60,10 +60,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                     configCompleteEvent.Set();
                 },
                 timeout);
-            // If the timeout elapses before either callback fires, WaitOne returns false and
-            // nothing is thrown; the method then returns null, so callers must treat null as "not
-            // finished in time" rather than as a result.
-            configCompleteEvent.WaitOne(timeout);
+            // If the timeout elapses before either callback fires, WaitOne returns false and a
+            // TimeoutException is thrown rather than a null result returned.
+            if (!configCompleteEvent.WaitOne(timeout))
+            {
+                throw new TimeoutException("Configuration has timed out.");
+            }
             if (resultError != null)
             {
                 // Rethrowing here resets the stack trace of the exception raised on the listener's
