@@ -79,6 +79,29 @@ namespace BackEnd.Tests
         [InlineData(V1, null)]
         [InlineData(V2, null)]
         [InlineData(V3, "key")]
+        public void AListenWhileThePollingLoopIsEndingIsStillPolledAndTimedOut(string url, string apiKey)
+        {
+            var host = new Win.HostServices("Example", "Example", url, apiKey) { ConfigurationTimeout = TimeSpan.FromSeconds(1) };
+            var loopLock = Field(Field(Field(host, "_service", typeof(HostServicesCommon)), "_configurationStatusListener"), "_lock");
+            var first = new System.Threading.ManualResetEvent(false);
+            var late = new System.Threading.ManualResetEvent(false);
+
+            host.ListenForCompletion(Input("RACE" + url.Length, "1"), s => first.Set(), (i, e) => first.Set());
+            Assert.True(first.WaitOne(TimeSpan.FromSeconds(10)));
+            lock (loopLock)
+            {
+                // the loop, its one entry timed out, reads zero pending within a second and waits here
+                System.Threading.Thread.Sleep(2000);
+                host.ListenForCompletion(Input("RACE" + url.Length, "2"), s => late.Set(), (i, e) => late.Set());
+            }
+
+            Assert.True(late.WaitOne(TimeSpan.FromSeconds(10)));
+        }
+
+        [Theory]
+        [InlineData(V1, null)]
+        [InlineData(V2, null)]
+        [InlineData(V3, "key")]
         public void UnderACommaCultureIntegrationNumbersAndDatesGoAndComeBackInvariantly(string url, string apiKey)
         {
             var host = new Win.HostServices("Example", "Example", url, apiKey);

@@ -86,7 +86,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 		private void DoPollingLoop()
 		{
 			// The loop exits once no configurations are pending, then clears the thread field so
-			// the next Listen starts a fresh thread.
+			// the next Listen starts a fresh thread; an entry that a Listen added after the count
+			// read zero, while the field was still set, gets a fresh thread here.
 			while (GetPendingConfigCount() > 0)
 			{
 				PollForCompletedConfigurations();
@@ -98,7 +99,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 			}
 
 			lock (_lock)
+			{
 				_pollingThread = null;
+				if (GetPendingConfigCount() > 0)
+				{
+					_pollingThread = new Thread(DoPollingLoop);
+					_pollingThread.Start();
+				}
+			}
 		}
 
 		internal void PollForCompletedConfigurations()

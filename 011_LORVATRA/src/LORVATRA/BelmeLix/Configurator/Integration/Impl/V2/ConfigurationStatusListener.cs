@@ -95,7 +95,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         private void DoPollingLoop()
         {
             // The count is read fresh each pass; once every request has been completed, failed or
-            // timed out, the loop ends and clears the thread field.
+            // timed out, the loop ends and clears the thread field. A request that Listen added
+            // after the count read zero, while the field was still set, gets a fresh thread.
             while (GetPendingConfigCount() > 0)
             {
                 PollForCompletedConfigurations();
@@ -110,6 +111,11 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
             lock (_lock)
             {
                 _pollingThread = null;
+                if (GetPendingConfigCount() > 0)
+                {
+                    _pollingThread = new Thread(DoPollingLoop);
+                    _pollingThread.Start();
+                }
             }
         }
 

@@ -110,7 +110,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         /// <summary>
         /// Runs until the pending list is empty, then clears _pollingThread so the next Listen
         /// starts a fresh thread. A request added after the count reads zero but before the clear
-        /// finds the field still set and gets no thread until another Listen call.
+        /// finds the field still set, so it gets a fresh thread here.
         /// </summary>
         private void DoPollingLoop()
         {
@@ -125,7 +125,15 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 Thread.Sleep(1000);
             }
 
-            lock (_lock) _pollingThread = null;
+            lock (_lock)
+            {
+                _pollingThread = null;
+                if (GetPendingConfigCount() > 0)
+                {
+                    _pollingThread = new Thread(DoPollingLoop);
+                    _pollingThread.Start();
+                }
+            }
         }
 
         private void PollForCompletedConfigurations()
