@@ -96,5 +96,25 @@ namespace BackEnd.Tests
             Assert.Equal(1000.5m, attributes.GetAttributeOrDefault<decimal?>("DimWidth"));
             Assert.Equal(new DateTime(2024, 2, 1), attributes.GetAttributeOrDefault<DateTime>("Delivery"));
         }
+
+        [Fact]
+        public void ABindingKindTheSelectorDoesNotListIsBuiltFromTheConfigFile()
+        {
+            var file = Path.Combine(Path.GetTempPath(), "LorvatraWebBinding.config");
+            File.WriteAllText(file, "<configuration><system.serviceModel><bindings><webHttpBinding><binding name=\"web\" sendTimeout=\"00:00:07\" /></webHttpBinding></bindings>"
+                + "<client><endpoint address=\"http://127.0.0.1:8791/\" binding=\"webHttpBinding\" bindingConfiguration=\"web\" contract=\"Configurator\" /></client></system.serviceModel></configuration>");
+            var provider = typeof(HostServicesCommon).Assembly.GetType("LORVATRA.BelmeLix.Configurator.Integration.Impl.Common.WcfServiceConfigurationProvider");
+            try
+            {
+                var binding = (Binding)provider.GetMethod("GetBinding").Invoke(Activator.CreateInstance(provider, true), new object[] { file, TimeSpan.FromMinutes(1) });
+
+                Assert.Equal("WebHttpBinding", binding.GetType().Name);
+                Assert.Equal(TimeSpan.FromSeconds(7), binding.SendTimeout);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -51,8 +51,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
             var bindingConfigurationElement = bindingCollectionElement.ConfiguredBindings[0];
 
             // Creates an empty binding of the matching kind, then copies the configured settings
-            // onto it.
-            var binding = SelectBinding(bindingConfigurationElement);
+            // onto it; a kind SelectBinding does not list is created from the collection's binding
+            // type.
+            var binding = SelectBinding(bindingConfigurationElement) ?? (Binding)Activator.CreateInstance(bindingCollectionElement.BindingType);
             if (bindingConfigurationElement != null)
                 bindingConfigurationElement.ApplyConfiguration(binding);
             return binding;
@@ -82,7 +83,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 
         /// <summary>
         /// Maps a configuration element to a new binding of the same kind; any other kind yields
-        /// null.
+        /// null. A 2007 kind is tested before the kind it derives from.
         /// </summary>
         private static Binding SelectBinding(IBindingConfigurationElement configurationElement)
         {
@@ -107,8 +108,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
             if (configurationElement is WSDualHttpBindingElement)
                 return new System.ServiceModel.WSDualHttpBinding();
 
+            if (configurationElement is WS2007HttpBindingElement)
+                return new System.ServiceModel.WS2007HttpBinding();
+
             if (configurationElement is WSHttpBindingElement)
                 return new System.ServiceModel.WSHttpBinding();
+
+            if (configurationElement is WS2007FederationHttpBindingElement)
+                return new System.ServiceModel.WS2007FederationHttpBinding();
 
             if (configurationElement is WSFederationHttpBindingElement)
                 return new System.ServiceModel.WSFederationHttpBinding();

@@ -106,7 +106,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 
         /// <summary>
         /// Maps a standard binding configuration element to a new binding of the matching type. Any
-        /// type not listed gives null.
+        /// type not listed gives null. A 2007 type is tested before the type it derives from.
         /// </summary>
         private static Binding SelectBinding(IBindingConfigurationElement configurationElement)
         {
@@ -145,9 +145,19 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
                 return new WSDualHttpBinding();
             }
 
+            if (configurationElement is WS2007HttpBindingElement)
+            {
+                return new WS2007HttpBinding();
+            }
+
             if (configurationElement is WSHttpBindingElement)
             {
                 return new WSHttpBinding();
+            }
+
+            if (configurationElement is WS2007FederationHttpBindingElement)
+            {
+                return new WS2007FederationHttpBinding();
             }
 
             if (configurationElement is WSFederationHttpBindingElement)

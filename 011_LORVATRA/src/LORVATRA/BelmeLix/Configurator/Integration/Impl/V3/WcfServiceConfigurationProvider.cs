@@ -126,7 +126,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 
         /// <summary>
         /// Only the listed standard binding types are recognized. Any other configuration element
-        /// yields null.
+        /// yields null. A 2007 type is tested before the type it derives from.
         /// </summary>
         private static Binding SelectBinding(IBindingConfigurationElement configurationElement)
         {
@@ -158,9 +158,17 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             {
                 return new WSDualHttpBinding();
             }
+            if (configurationElement is WS2007HttpBindingElement)
+            {
+                return new WS2007HttpBinding();
+            }
             if (configurationElement is WSHttpBindingElement)
             {
                 return new WSHttpBinding();
+            }
+            if (configurationElement is WS2007FederationHttpBindingElement)
+            {
+                return new WS2007FederationHttpBinding();
             }
             if (configurationElement is WSFederationHttpBindingElement)
             {
