@@ -116,5 +116,27 @@ namespace BackEnd.Tests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void TheBrowserEmulationValueIsWrittenUnderTheExecutablesFileName()
+        {
+            const string emulation = "SOFTWARE\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION";
+            var exeName = Path.GetFileName(System.Windows.Forms.Application.ExecutablePath);
+            var created = Registry.CurrentUser.OpenSubKey(emulation) == null;
+            Registry.CurrentUser.CreateSubKey(emulation).Close();
+            try
+            {
+                var form = typeof(HostServicesCommon).Assembly.GetType("LORVATRA.BelmeLix.Configurator.Integration.Impl.InteractiveConfigurationForm");
+                ((IDisposable)Activator.CreateInstance(form, new object[] { null })).Dispose();
+
+                using (var key = Registry.CurrentUser.OpenSubKey(emulation))
+                    Assert.Equal(10000, key.GetValue(exeName));
+            }
+            finally
+            {
+                if (created) Registry.CurrentUser.DeleteSubKeyTree(emulation);
+                else using (var key = Registry.CurrentUser.OpenSubKey(emulation, true)) key.DeleteValue(exeName, false);
+            }
+        }
     }
 }

@@ -53,7 +53,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 
         private void RegisterAppToRegistry()
         {
-            string exeName = string.Format("{0}.exe", Application.ProductName);
+            string exeName = System.IO.Path.GetFileName(Application.ExecutablePath);
 
             // Values under FEATURE_BROWSER_EMULATION, keyed by the executable name, set the
             // document mode of WebBrowser controls hosted by that executable.
