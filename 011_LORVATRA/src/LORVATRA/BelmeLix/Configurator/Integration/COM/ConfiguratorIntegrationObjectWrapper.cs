@@ -167,7 +167,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.COM
         [DispId(11)]
         ConfigurationMode Mode { get; set; }
 
-        [DispId(11)]
+        [DispId(12)]
         int ModeAsInt { get; set; }  // can't get a com class to return an enum
 
         void SetExchangeRate(

@@ -19,13 +19,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
     internal static partial class UnsafeNativeMethods {
 
         /// <summary>
-        /// Dispatch-based interface; the methods without PreserveSig turn a failing HRESULT into an
-        /// exception.
+        /// IUnknown-based vtable interface, so method order must stay as declared; each method
+        /// returns its HRESULT as declared.
         /// </summary>
         [
         ComImport(), 
         Guid("F36FF375-C7CD-11D1-951B-00C04FD8FEBA"),
-        InterfaceType(ComInterfaceType.InterfaceIsIDispatch)
+        InterfaceType(ComInterfaceType.InterfaceIsIUnknown)
         ]
         public interface IDocHostShowUI {
 
@@ -36,6 +36,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             [PreserveSig]
             UnsafeNativeMethods.HRESULT ShowMessage(IntPtr hwnd, [MarshalAs(UnmanagedType.BStr)] string text, [MarshalAs(UnmanagedType.BStr)] string caption, int type, [MarshalAs(UnmanagedType.BStr)] string helpFile, int helpContext, out int result);
 
+            [PreserveSig]
             UnsafeNativeMethods.HRESULT ShowHelp(IntPtr hwnd, [In()] [MarshalAs(UnmanagedType.BStr)] string helpFile, [In] int uCommand, [In] int dwData,
                                    [In()] POINT pt, [In()] [Out()] [MarshalAsAttribute(UnmanagedType.IDispatch)] object pDispatchObjectHit);
         }
@@ -143,7 +144,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         [
         ComVisible(false),
         ComImport(), 
-        Guid("BD3F23C0-D43E-11CF-893B-00AA00BDCE1A"),
+        Guid("B722BCCB-4E68-101B-A2BC-00AA00404770"),
         InterfaceType(ComInterfaceType.InterfaceIsIUnknown)
         ]
         public interface IOleCommandTarget {
@@ -172,7 +173,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         [
         ComVisible(false),
         ComImport(), 
-        Guid("00000118-0000-0000-C000-000000000046"),
+        Guid("00000117-0000-0000-C000-000000000046"),
         InterfaceType(ComInterfaceType.InterfaceIsIUnknown)
         ]
         public interface IOleInPlaceActiveObject {
