@@ -21,11 +21,11 @@ namespace LORVATRA.Configurator.ServiceContract.OutputData
         
 
         /// <summary>
-        /// Declared without override, so this hides BaseDto.Id; the two Id properties are separate
-        /// members.
+        /// Overrides BaseDto.Id, so both read the same value; it is still sent under both data
+        /// contracts, as before.
         /// </summary>
         [DataMember]
-        public virtual long Id { get; set; }
+        public override long Id { get; set; }
 
         [DataMember]
         public virtual string HeaderId { get; set; }
