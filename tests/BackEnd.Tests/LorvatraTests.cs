@@ -122,8 +122,8 @@ namespace BackEnd.Tests
         {
             const string emulation = "SOFTWARE\\Microsoft\\Internet Explorer\\MAIN\\FeatureControl\\FEATURE_BROWSER_EMULATION";
             var exeName = Path.GetFileName(System.Windows.Forms.Application.ExecutablePath);
-            var created = Registry.CurrentUser.OpenSubKey(emulation) == null;
-            Registry.CurrentUser.CreateSubKey(emulation).Close();
+            using (var key = Registry.CurrentUser.CreateSubKey(emulation))
+                key.DeleteValue(exeName, false);
             try
             {
                 var form = typeof(HostServicesCommon).Assembly.GetType("LORVATRA.BelmeLix.Configurator.Integration.Impl.InteractiveConfigurationForm");
@@ -134,8 +134,8 @@ namespace BackEnd.Tests
             }
             finally
             {
-                if (created) Registry.CurrentUser.DeleteSubKeyTree(emulation);
-                else using (var key = Registry.CurrentUser.OpenSubKey(emulation, true)) key.DeleteValue(exeName, false);
+                using (var key = Registry.CurrentUser.OpenSubKey(emulation, true))
+                    key.DeleteValue(exeName, false);
             }
         }
     }
