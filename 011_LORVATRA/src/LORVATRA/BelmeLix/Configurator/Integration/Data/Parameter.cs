@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Data
 {
@@ -108,20 +109,20 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
 
         /// <summary>
         /// Doubles and ints are held as decimal, so Equals treats 2 and 2.0 alike; a null input
-        /// becomes 0, not null, because Convert.ToDecimal maps null to zero.
+        /// stays null.
         /// </summary>
         public void SetValue(double? value)
         {
             Type = DataType.Number;
             // Convert.ToDecimal throws OverflowException for a double outside decimal range, NaN
             // or infinity.
-            Value = Convert.ToDecimal(value);
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         public void SetValue(int? value)
         {
             Type = DataType.Number;
-            Value = Convert.ToDecimal(value);
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         public void SetValue(DateTime? value)
@@ -137,8 +138,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
         {
             // Every ValueAs getter returns null when the value is null; otherwise the Convert call
             // may throw FormatException or InvalidCastException if the stored type does not
-            // convert.
-            get { return Value != null ? Convert.ToString(Value) : null; }
+            // convert. The text is invariant, as the service contracts carry it, so 1.5 is "1.5"
+            // on every host.
+            get { return Value != null ? Convert.ToString(Value, CultureInfo.InvariantCulture) : null; }
         }
 
         public bool? ValueAsBool
@@ -182,5 +184,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data
 
             return true;
 		}
+
+        /// <summary>
+        /// Hashes the name without case and the value, as Equals compares them.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            return (Name == null ? 0 : StringComparer.InvariantCultureIgnoreCase.GetHashCode(Name)) ^ (Value == null ? 0 : Value.GetHashCode());
+        }
 	}
 }

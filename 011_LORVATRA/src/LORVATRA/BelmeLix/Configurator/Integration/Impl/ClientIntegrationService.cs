@@ -90,8 +90,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 
             // wait for the callback event (triggered in WCF thread) up to the given timeout; the
             // event is released only once a callback has fired, since a late one may still signal it
-            if (configCompleteEvent.WaitOne(timeout))
-                configCompleteEvent.Dispose();
+            if (!configCompleteEvent.WaitOne(timeout))
+                throw new TimeoutException("Configuration has timed out.");
+            configCompleteEvent.Dispose();
 
             // give out error
             if (resultError != null)

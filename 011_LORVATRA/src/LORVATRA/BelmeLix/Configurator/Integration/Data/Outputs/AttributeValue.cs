@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
 {
@@ -75,9 +76,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         public void SetValue(double? value)
         {
             Type = DataType.Number;
-            // Convert.ToDecimal on a null double? gives 0, not null, so unlike the bool and
-            // DateTime setters this one never stores null.
-            Value = Convert.ToDecimal(value);
+            // A null double stays null, as in the bool and DateTime setters.
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         /// <summary>
@@ -87,8 +87,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         public void SetValue(int? value)
         {
             Type = DataType.Number;
-            // A null int? is also stored as 0m rather than null.
-            Value = Convert.ToDecimal(value);
+            // A null int? stays null too.
+            Value = value == null ? null : (object)Convert.ToDecimal(value);
         }
 
         /// <summary>
@@ -134,9 +134,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         {
             get
             {
-                // A stored string is parsed with the current culture, so "12.5" can fail or be
-                // misread on locales that use a comma as the decimal separator.
-                return Value != null ? Convert.ToDecimal(Value) : (decimal?)null;
+                // A stored string is parsed with the invariant culture, so "12.5" reads the same
+                // on every locale.
+                return Value != null ? Convert.ToDecimal(Value, CultureInfo.InvariantCulture) : (decimal?)null;
             }
         }
 
@@ -147,7 +147,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs
         {
             get
             {
-                return Value != null ? Convert.ToDouble(Value) : (double?)null;
+                return Value != null ? Convert.ToDouble(Value, CultureInfo.InvariantCulture) : (double?)null;
 
             }
         }

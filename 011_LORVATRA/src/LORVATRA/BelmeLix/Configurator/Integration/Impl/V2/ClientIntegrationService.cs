@@ -54,11 +54,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2 {
                 configCompleteEvent.Set();
             }, timeout);
 
-            // When the timeout passes with neither callback fired, this returns null rather than
-            // throwing; callers must treat a null summary as a timeout. The event is released only
-            // once a callback has fired, since a late callback may still signal it.
-            if (configCompleteEvent.WaitOne(timeout))
-                configCompleteEvent.Dispose();
+            // When the timeout passes with neither callback fired, this throws a TimeoutException
+            // rather than returning null. The event is released only once a callback has fired,
+            // since a late callback may still signal it.
+            if (!configCompleteEvent.WaitOne(timeout))
+                throw new TimeoutException("Configuration has timed out.");
+            configCompleteEvent.Dispose();
             // The exception reported through the error callback is rethrown here on the calling
             // thread, which resets its stack trace to this line.
             if (resultError != null)

@@ -60,12 +60,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                     configCompleteEvent.Set();
                 },
                 timeout);
-            // If the timeout elapses before either callback fires, WaitOne returns false and
-            // nothing is thrown; the method then returns null, so callers must treat null as "not
-            // finished in time" rather than as a result. The event is released only once a
-            // callback has fired, since a late callback may still signal it.
-            if (configCompleteEvent.WaitOne(timeout))
-                configCompleteEvent.Dispose();
+            // If the timeout elapses before either callback fires, WaitOne returns false and a
+            // TimeoutException is thrown rather than a null result returned. The event is released
+            // only once a callback has fired, since a late callback may still signal it.
+            if (!configCompleteEvent.WaitOne(timeout))
+            {
+                throw new TimeoutException("Configuration has timed out.");
+            }
+            configCompleteEvent.Dispose();
             if (resultError != null)
             {
                 // Rethrowing here resets the stack trace of the exception raised on the listener's
