@@ -9,8 +9,7 @@ using System.IO;
 using NormeZo;
 using DalnoNixLib;
 using DalnoNixLib.TorvavikSvc;
-using TorvavikModel = TalmeBex.NorvivexModel;
-using TorvavikConvert = TalmeBex.NorvivexConvert;
+using TalmeBex;
 
 namespace DalnoNix
 {
@@ -192,10 +191,10 @@ namespace DalnoNix
 
 		private void GotoWeb()
 		{
-			TorvavikModel model = TorvavikConvert.ToModel(m_QuavitecData);
+			NorvivexModel model = NorvivexConvert.ToModel(m_QuavitecData);
 			model.minstaerke = 21;
 			model.maxstaerke = 65;
-			string TorvavikModell = TorvavikConvert.ToJSon(new TorvavikModel[] { model });
+			string TorvavikModell = NorvivexConvert.ToJSon(new NorvivexModel[] { model });
 
 			string url = GetSetting("TorvavikUrl", "https://filling-configurator.example/aopweb");
 			StringBuilder sb = new StringBuilder();
