@@ -346,17 +346,17 @@ namespace DalnoNix
 					// "L" gives 2, "R" gives 1, and any other value, null included, gives 0.
 					if (ModelKonf.dinrichtung == "L")
 					{
-						m_QuavitecData.FittingDirection = 2;
+						m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Links;
 					}
 					else
 					{
 						if (ModelKonf.dinrichtung == "R")
 						{
-							m_QuavitecData.FittingDirection = 1;
+							m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Rechts;
 						}
 						else
 						{
-							m_QuavitecData.FittingDirection = 0;
+							m_QuavitecData.FittingDirection = (int)DrehRichtTyp.KeineDrehung;
 						}
 					}
 					m_QuavitecData.FillingPrice = ModelKonf.nettopreis;
