@@ -447,9 +447,9 @@ namespace DalnoNix
 
 		private void SetBrowserFeatureControlKey(string aFeature, string anAppName, int aValue)
 		{
-			using (Microsoft.Win32.RegistryKey feautureControlKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\" + aFeature, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
+			using (Microsoft.Win32.RegistryKey featureControlKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\" + aFeature, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
 			{
-				feautureControlKey.SetValue(anAppName, aValue, Microsoft.Win32.RegistryValueKind.DWord);
+				featureControlKey.SetValue(anAppName, aValue, Microsoft.Win32.RegistryValueKind.DWord);
 			}
 		}
 		private void SetBrowserFeatureControl()
