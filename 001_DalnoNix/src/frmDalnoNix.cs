@@ -9,8 +9,7 @@ using System.IO;
 using NormeZo;
 using DalnoNixLib;
 using DalnoNixLib.TorvavikSvc;
-using TorvavikModel = TalmeBex.NorvivexModel;
-using TorvavikConvert = TalmeBex.NorvivexConvert;
+using TalmeBex;
 
 namespace DalnoNix
 {
@@ -192,10 +191,10 @@ namespace DalnoNix
 
 		private void GotoWeb()
 		{
-			TorvavikModel model = TorvavikConvert.ToModel(m_QuavitecData);
+			NorvivexModel model = NorvivexConvert.ToModel(m_QuavitecData);
 			model.minstaerke = 21;
 			model.maxstaerke = 65;
-			string TorvavikModell = TorvavikConvert.ToJSon(new TorvavikModel[] { model });
+			string TorvavikModell = NorvivexConvert.ToJSon(new NorvivexModel[] { model });
 
 			string url = GetSetting("TorvavikUrl", "https://filling-configurator.example/aopweb");
 			StringBuilder sb = new StringBuilder();
@@ -347,17 +346,17 @@ namespace DalnoNix
 					// "L" gives 2, "R" gives 1, and any other value, null included, gives 0.
 					if (ModelKonf.dinrichtung == "L")
 					{
-						m_QuavitecData.FittingDirection = 2;
+						m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Links;
 					}
 					else
 					{
 						if (ModelKonf.dinrichtung == "R")
 						{
-							m_QuavitecData.FittingDirection = 1;
+							m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Rechts;
 						}
 						else
 						{
-							m_QuavitecData.FittingDirection = 0;
+							m_QuavitecData.FittingDirection = (int)DrehRichtTyp.KeineDrehung;
 						}
 					}
 					m_QuavitecData.FillingPrice = ModelKonf.nettopreis;
@@ -448,9 +447,9 @@ namespace DalnoNix
 
 		private void SetBrowserFeatureControlKey(string aFeature, string anAppName, int aValue)
 		{
-			using (Microsoft.Win32.RegistryKey feautureControlKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\" + aFeature, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
+			using (Microsoft.Win32.RegistryKey featureControlKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Internet Explorer\\Main\\FeatureControl\\" + aFeature, Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree))
 			{
-				feautureControlKey.SetValue(anAppName, aValue, Microsoft.Win32.RegistryValueKind.DWord);
+				featureControlKey.SetValue(anAppName, aValue, Microsoft.Win32.RegistryValueKind.DWord);
 			}
 		}
 		private void SetBrowserFeatureControl()
