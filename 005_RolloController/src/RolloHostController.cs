@@ -6,7 +6,7 @@ namespace RolloController
     {
         public static IRolloHost GetRolloHost(RolloEnums.RolloHost host)
         {
-            IRolloHost RHost = null;
+            IRolloHost rolloHost = null;
 
             switch (host)
             {
@@ -16,13 +16,13 @@ namespace RolloController
                 //Load host Alnotro
                 case RolloEnums.RolloHost.Alnotro:
                     // A new HostAlnotro is created on every call.
-                    RHost = new TorneLin.HostAlnotro();
+                    rolloHost = new TorneLin.HostAlnotro();
                     break;
             }
 
             // Null is returned for Default and for any unmatched enum value, so callers must check
             // before use.
-            return RHost;
+            return rolloHost;
         }
     }
 }
