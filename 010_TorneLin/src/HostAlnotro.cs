@@ -609,7 +609,7 @@ namespace TorneLin
         /// Only Links and Rechts map to a side; MittigRotierung, None and any other value become
         /// None.
         /// </summary>
-        private RolloOperationSideAlnotro GetAlnotroOpeationSide(RolloOperationSideQuavitec osZalderen)
+        private RolloOperationSideAlnotro GetAlnotroOperationSide(RolloOperationSideQuavitec osZalderen)
         {
             RolloOperationSideAlnotro osAlnotro;
 
@@ -654,7 +654,7 @@ namespace TorneLin
             // the side is shared along a continuous axle.
             if((!actElm.AxleContinuous && (osZalderen != RolloOperationSideQuavitec.Rechts)) || (nextElm != null && !nextElm.AxleContinuous && osZalderen == RolloOperationSideQuavitec.Rechts))
             {
-                osAlnotro = GetAlnotroOpeationSide(osZalderen);
+                osAlnotro = GetAlnotroOperationSide(osZalderen);
             }
             else
             {
@@ -681,7 +681,7 @@ namespace TorneLin
                     // right and is otherwise reported as LeftContinuous.
                     if (osZalderen == RolloOperationSideQuavitec.Rechts)
                     {
-                        osAlnotro = GetAlnotroOpeationSide(osZalderen);
+                        osAlnotro = GetAlnotroOperationSide(osZalderen);
                     }
                     else
                     {
