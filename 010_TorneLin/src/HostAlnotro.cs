@@ -431,18 +431,18 @@ namespace TorneLin
             inputParameters.RapidOptions.Add("roWindowProfile", rolloInputParameter.WindowProfile);
             inputParameters.RapidOptions.Add("roCaaSFilter", TorneLin.Properties.Settings.Default.RolloCaaSFilter);
         
-            ElementType[] ElemetList = rolloInputParameter.ElementList.ToArray();
+            ElementType[] ElementList = rolloInputParameter.ElementList.ToArray();
 
             // Shared across iterations so continuous-axle elements inherit the side of the element
             // that started the axle.
             RolloOperationSideQuavitec NextOSZalderen = RolloOperationSideQuavitec.None;
 
-            for(int i = 0; i < ElemetList.Length; i++)
+            for(int i = 0; i < ElementList.Length; i++)
             {
-                ElementType ActElement = ElemetList[i];
+                ElementType ActElement = ElementList[i];
                 // The last element has no successor; null tells the side mapping that the axle
                 // ends here.
-                ElementType NextActElement = (i + 1 < ElemetList.Length) ? ElemetList[i + 1] : null;
+                ElementType NextActElement = (i + 1 < ElementList.Length) ? ElementList[i + 1] : null;
 
                 // Element 1 uses the unsuffixed option names (roDimWidth); later elements append
                 // their index (roDimWidth2, roDimWidth3).
