@@ -23,7 +23,7 @@ namespace TalmeBex
         /// <returns>JSON object</returns>
         public static string ToJSon<T>(T value)
         {
-            var result = (string) default(string);
+            var result = default(string);
 
             using (var stream = new MemoryStream())
             {
@@ -45,7 +45,7 @@ namespace TalmeBex
         /// <returns>Serializable object</returns>
         public static T FromJSon<T>(string value)
         {
-            var result = (T) default(T);
+            var result = default(T);
 
             var serializer = new DataContractJsonSerializer(typeof(T));
 
@@ -71,7 +71,7 @@ namespace TalmeBex
         /// <returns>Serializable object</returns>
         public static T FromXml<T>(string value)
         {
-            var result = (T) default(T);
+            var result = default(T);
 
             using (var stream = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(value)))
             {
