@@ -143,8 +143,7 @@ namespace SolveRo
                     break;
             }
 
-            string temp1 = sb.ToString();
-            ShowStack(temp1);
+            ShowStack(sb.ToString());
             axWebBrowser.Navigate(sb.ToString());
         }
 
