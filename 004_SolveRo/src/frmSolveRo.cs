@@ -303,9 +303,9 @@ namespace SolveRo
                                 }
                                 catch (Exception ex)
                                 {
-                                    var temp = ex.Message + Environment.NewLine + ex.InnerException?.Message;
-                                    ShowStack(temp);
-                                    MessageBox.Show(temp);
+                                    var message = ex.Message + Environment.NewLine + ex.InnerException?.Message;
+                                    ShowStack(message);
+                                    MessageBox.Show(message);
                                     throw;
                                 }
                             }
