@@ -197,35 +197,35 @@ namespace SolveRo
             if (konfPosition != null)
             {
                 //  Daten aus Konfig. holen
-                var konfJson = NorvivexConvert.FromXml<Modellkonfiguration>(konfPosition.konfiguration);
+                var konfiguration = NorvivexConvert.FromXml<Modellkonfiguration>(konfPosition.konfiguration);
 
                 //  DXF, PDF und PNG sichern
-                DownloadAndSaveDXF(svcClient, konfJson, m_QuavitecData.DxfFile);
+                DownloadAndSaveDXF(svcClient, konfiguration, m_QuavitecData.DxfFile);
                 // Each download throws on failure after showing a message, so later files and the
                 // XML save are skipped.
-                DownloadAndSaveUrl(konfJson.informationen.picture_url, m_QuavitecData.PictureFileOutside);
-                DownloadAndSaveUrl(konfJson.informationen.picture_inside_url, m_QuavitecData.PictureFileInside);
-                DownloadAndSaveUrl(konfJson.informationen.document_url, m_QuavitecData.DocumentFile);
+                DownloadAndSaveUrl(konfiguration.informationen.picture_url, m_QuavitecData.PictureFileOutside);
+                DownloadAndSaveUrl(konfiguration.informationen.picture_inside_url, m_QuavitecData.PictureFileInside);
+                DownloadAndSaveUrl(konfiguration.informationen.document_url, m_QuavitecData.DocumentFile);
                 //  Daten an Filling zurückgeben
-                m_QuavitecData.ModelID = konfJson.modell.id.ToString();
+                m_QuavitecData.ModelID = konfiguration.modell.id.ToString();
                 // A direction other than L or R leaves FittingDirection as it came from the input
                 // file.
-                if (konfJson.din_richtung == Din.L)
+                if (konfiguration.din_richtung == Din.L)
                 {
                     m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Links;  // 2
                 }
-                else if (konfJson.din_richtung == Din.R)
+                else if (konfiguration.din_richtung == Din.R)
                 {
                     m_QuavitecData.FittingDirection = (int)DrehRichtTyp.Rechts; // 1
                 }
-                m_QuavitecData.FillingPrice = konfJson.preis;
-                m_QuavitecData.PositionText = konfJson.positionstext;
-                m_QuavitecData.Description = konfJson.modell.bezeichnung;
-                m_QuavitecData.Thickness = konfJson.staerke_fuellung;
+                m_QuavitecData.FillingPrice = konfiguration.preis;
+                m_QuavitecData.PositionText = konfiguration.positionstext;
+                m_QuavitecData.Description = konfiguration.modell.bezeichnung;
+                m_QuavitecData.Thickness = konfiguration.staerke_fuellung;
                 // ug and up come with a decimal point, whatever the culture of this machine. A null
                 // or malformed value throws here, and the output file is then not written.
-                m_QuavitecData.Ug_Value = Double.Parse(konfJson.ug, System.Globalization.CultureInfo.InvariantCulture);
-                m_QuavitecData.Up_Value = Double.Parse(konfJson.up, System.Globalization.CultureInfo.InvariantCulture);
+                m_QuavitecData.Ug_Value = Double.Parse(konfiguration.ug, System.Globalization.CultureInfo.InvariantCulture);
+                m_QuavitecData.Up_Value = Double.Parse(konfiguration.up, System.Globalization.CultureInfo.InvariantCulture);
             }
             svcClient.Close();
             //  Daten als XML-File sichern
