@@ -15,10 +15,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.IOC
 
         public DependencyInjector(IIoCContainer resolver)
         {
-            IioCContainer = resolver;
+            Container = resolver;
         }
 
-        public IIoCContainer IioCContainer { get; set; }
+        public IIoCContainer Container { get; set; }
 
         public virtual T GetInjectedInstance<T>() where T : class
         {
@@ -75,7 +75,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.IOC
             foreach (var prop in props)
             {
                 // Each resolution may itself build new instances through this injector.
-                prop.SetValue(result, IioCContainer.Resolve(prop.PropertyType), new object[0]);
+                prop.SetValue(result, Container.Resolve(prop.PropertyType), new object[0]);
             }
 
             return result;
@@ -100,7 +100,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.IOC
                                  select parm.ParameterType;
             var values =
                 (from parmType in parameterTypes
-                 select IioCContainer.Resolve(parmType)).ToList();
+                 select Container.Resolve(parmType)).ToList();
             return values;
         }
     }

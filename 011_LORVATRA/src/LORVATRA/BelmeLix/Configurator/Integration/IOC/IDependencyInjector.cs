@@ -3,12 +3,12 @@ using System;
 namespace LORVATRA.BelmeLix.Configurator.Integration.IOC
 {
     /// <summary>
-    /// Resolves instances through the container held in IioCContainer, which must be set before any
+    /// Resolves instances through the container held in Container, which must be set before any
     /// resolve call.
     /// </summary>
     public interface IDependencyInjector
     {
-        IIoCContainer IioCContainer { get; set; }
+        IIoCContainer Container { get; set; }
 
         T GetInjectedInstance<T>() where T : class;
 
