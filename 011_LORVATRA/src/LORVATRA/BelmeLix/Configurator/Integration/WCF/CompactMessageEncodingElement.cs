@@ -79,7 +79,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.WCF
         public override void ApplyConfiguration(BindingElement bindingElement)
         {
             // Cast to our binding element type
-            CompactMessageEncodingBindingElement msgEncoding = (CompactMessageEncodingBindingElement)(object)bindingElement;
+            CompactMessageEncodingBindingElement msgEncoding = (CompactMessageEncodingBindingElement)bindingElement;
 
             // This rejects the section when more than one inner encoder element is present.
             if ((this.TextMessageEncodingElement.ElementInformation.IsPresent ? 1 : 0) +
