@@ -13,12 +13,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.WCF
         /// <summary>
         /// Builds a new CompactMessageEncoderFactory object
         /// </summary>
-        public CompactMessageEncoderFactory(MessageEncoderFactory innerFactory, CompressionMethod compressionmethod)
+        public CompactMessageEncoderFactory(MessageEncoderFactory innerFactory, CompressionMethod compressionMethod)
         {
             _innerFactory = innerFactory;
             // The compressing encoder is built once around the inner factory's encoder and
             // returned on every Encoder access.
-            _encoder = new CompactMessageEncoder(_innerFactory.Encoder, compressionmethod);
+            _encoder = new CompactMessageEncoder(_innerFactory.Encoder, compressionMethod);
         }
 
         /// <summary>
