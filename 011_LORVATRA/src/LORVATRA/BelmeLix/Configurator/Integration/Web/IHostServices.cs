@@ -1,9 +1,6 @@
 using System.Data.SqlClient;
 using System.ServiceModel;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
-using ConfigurationMode = Dorveren.Configurator.ServiceContract.V2.ConfigurationMode;
-using ConfigurationResult = Dorveren.Configurator.ServiceContract.V2.ConfigurationResult;
-using DetailType = Dorveren.Configurator.ServiceContract.V2.DetailType;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Web
 {
