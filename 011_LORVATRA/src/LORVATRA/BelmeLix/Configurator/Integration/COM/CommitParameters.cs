@@ -59,7 +59,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.COM
         public bool Contains(string name)
         {
             // Matching is case-sensitive on Name and uses the first match.
-            var result = _Implementation.FirstOrDefault(var => var.Name == name);
+            var result = _Implementation.FirstOrDefault(v => v.Name == name);
             return result != null;
         }
     }
