@@ -31,11 +31,11 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.IOC
 
             // Only public constructors are considered, and the first one marked [Inject] decides.
             var constructors = fromType.GetConstructors();
-            InjectAttribute parmsAttribute = null;
+            InjectAttribute injectAttribute = null;
             foreach (var constructor in constructors)
             {
-                parmsAttribute = GetConstructorInjectAttribute(constructor);
-                if (parmsAttribute == null)
+                injectAttribute = GetConstructorInjectAttribute(constructor);
+                if (injectAttribute == null)
                 {
                     continue;
                 }
