@@ -14,7 +14,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             UnsafeNativeMethods.IDocHostUIHandler handler = GetDocHostUIHandler(customDoc);
             DocHostUIHandler modHandler = new DocHostUIHandler(handler);
             modHandler.Flags |= NativeMethods.DOCHOSTUIFLAG.ENABLE_REDIRECT_NOTIFICATION;
-            return (UnsafeNativeMethods.IDocHostUIHandler)modHandler;
+            return modHandler;
         }
 
         private static UnsafeNativeMethods.IDocHostUIHandler GetDocHostUIHandler(ICustomDoc customDoc)
