@@ -49,8 +49,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 
         public IHostIntegrationService Create()
         {
-            var service = ChannelFactory.CreateChannel();
-            return service;
+            return ChannelFactory.CreateChannel();
         }
 
         public Application Application

@@ -23,8 +23,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         /// </summary>
         public static FileContent[] ToIntegration(FileContentDto[] fileContentDto)
         {
-            var result = fileContentDto.Select(fileContent => new FileContent{ Filename = fileContent.Filename, Blob = fileContent.Blob }).ToArray();
-            return result;
+            return fileContentDto.Select(fileContent => new FileContent{ Filename = fileContent.Filename, Blob = fileContent.Blob }).ToArray();
         }
     }
 

@@ -125,8 +125,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 
             // The as-cast yields null when the DOM document does not implement ICustomDoc. The
             // overload it feeds then throws ArgumentNullException.
-            var customDoc = htmlDocument.DomDocument as ICustomDoc;
-            return customDoc;
+            return htmlDocument.DomDocument as ICustomDoc;
         }
 
         private void SetUIHandler(ICustomDoc customDoc)

@@ -56,14 +56,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 
         private FormParameters CreateFormParameters(string url, string pageCaption, Action callback)
         {
-            FormParameters formParameters = new FormParameters
+            return new FormParameters
                 {
                     Url = url,
                     CloseFormRedirectUrl = CloseFormRedirectUrl,
                     PageCaption = pageCaption,
                     CompletionCallback = callback
                 };
-            return formParameters;
         }
 
         public void LaunchNonModal(string url, string pageCaption, Action callback)

@@ -76,8 +76,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 
             // 2147483647 equals int.MaxValue, matching the encoder quotas.
             var transport = new HttpBindingElement { MaxReceivedMessageSize = 2147483647 };
-            var binding = new CustomBinding(new BindingElement[] { messageEncoding, transport }) { CloseTimeout = serviceTimeout, OpenTimeout = serviceTimeout, ReceiveTimeout = serviceTimeout, SendTimeout = serviceTimeout };
-            return binding;
+            return new CustomBinding(new BindingElement[] { messageEncoding, transport }) { CloseTimeout = serviceTimeout, OpenTimeout = serviceTimeout, ReceiveTimeout = serviceTimeout, SendTimeout = serviceTimeout };
         }
 
 
