@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel.Channels;
 using System.ServiceModel.Configuration;
 using LORVATRA.BelmeLix.Configurator.Integration.WCF;
-using HttpBindingElement = System.ServiceModel.Channels.HttpTransportBindingElement;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 {
@@ -74,8 +73,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
             var messageEncoding = new CompactMessageEncodingBindingElement(CompressionMethod.Deflate);
             messageEncoding.SetInnerBindingElement(innerBindingElement);
 
-            // 2147483647 equals int.MaxValue, matching the encoder quotas.
-            var transport = new HttpBindingElement { MaxReceivedMessageSize = 2147483647 };
+            // The same limit as the encoder quotas.
+            var transport = new HttpTransportBindingElement { MaxReceivedMessageSize = int.MaxValue };
             return new CustomBinding(new BindingElement[] { messageEncoding, transport }) { CloseTimeout = serviceTimeout, OpenTimeout = serviceTimeout, ReceiveTimeout = serviceTimeout, SendTimeout = serviceTimeout };
         }
 
