@@ -11,8 +11,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 
             // The first match in the list wins, so a URL containing both "/v3/" and "/v2/" selects
             // v3; matching is case-sensitive.
-            string currenVersion = knownVersions.FirstOrDefault(serviceUrl.Contains);
-            switch (currenVersion)
+            string currentVersion = knownVersions.FirstOrDefault(serviceUrl.Contains);
+            switch (currentVersion)
             {
                 case "/v2/":
                     return GetV2UnityContainer();
