@@ -17,13 +17,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         private readonly Application _application;
         protected internal readonly ChannelFactory<IHostIntegrationService> ChannelFactory;
 
-        public CachedServiceFactory(IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, Application application)
+        public CachedServiceFactory(IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, Application application)
         {
             _application = application;
 
             // The binding comes from the named config file with a five-minute timeout passed to
             // the provider.
-            var binding = wcfserviceconfigurationprovider.GetBinding("ConfigService.config", TimeSpan.FromMinutes(5));
+            var binding = wcfServiceConfigurationProvider.GetBinding("ConfigService.config", TimeSpan.FromMinutes(5));
             var address = new EndpointAddress(application.ServiceUrl);
 
             ChannelFactory = new ChannelFactory<IHostIntegrationService>(binding, address);

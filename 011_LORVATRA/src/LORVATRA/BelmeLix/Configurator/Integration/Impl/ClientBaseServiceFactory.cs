@@ -23,10 +23,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
        
         
         [Inject]
-        public ClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, Application application,TimeSpan serviceTimeout)
+        public ClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, Application application,TimeSpan serviceTimeout)
         {
             // The same serviceTimeout applies to every proxy made with this binding.
-            _binding = wcfserviceconfigurationprovider.GetBinding("ConfigService.config", serviceTimeout);
+            _binding = wcfServiceConfigurationProvider.GetBinding("ConfigService.config", serviceTimeout);
             _endPoint = new EndpointAddress(application.ServiceUrl);
             Application = application;
         }

@@ -24,7 +24,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         /// </summary>
         private static readonly Dictionary<string, ChannelFactory<IHostIntegrationService>> Cache = new Dictionary<string, ChannelFactory<IHostIntegrationService>>(StringComparer.OrdinalIgnoreCase);
 
-        public StaticCachedServiceFactory(Common.IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, Application application)
+        public StaticCachedServiceFactory(Common.IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, Application application)
         {
             _application = application;
 
@@ -36,7 +36,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
                 {
                     // Each service URL gets one factory, built with a five-minute timeout for the
                     // default binding.
-                    ChannelFactory = new ChannelFactory<IHostIntegrationService>(wcfserviceconfigurationprovider.GetBinding("ConfigService.config", new TimeSpan(0, 5, 0)), new EndpointAddress(application.ServiceUrl));
+                    ChannelFactory = new ChannelFactory<IHostIntegrationService>(wcfServiceConfigurationProvider.GetBinding("ConfigService.config", new TimeSpan(0, 5, 0)), new EndpointAddress(application.ServiceUrl));
                     // Must run before the factory is cached and opens channels, so every channel
                     // from it gets the raised limit.
                     SetMaxItemsInObjectGraphOnAllOperations();
