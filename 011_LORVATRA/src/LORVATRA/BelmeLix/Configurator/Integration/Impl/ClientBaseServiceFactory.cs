@@ -57,19 +57,19 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         
             // Only proxies created by Create are expected here; any other implementation makes
             // this cast throw.
-            var s = (ClientBaseHostIntegrationService)service;
+            var proxy = (ClientBaseHostIntegrationService)service;
             try
             {
                 // Close on a faulted channel throws, so a faulted channel is aborted instead.
-                if (s.State == CommunicationState.Faulted)
-                    s.Abort();
+                if (proxy.State == CommunicationState.Faulted)
+                    proxy.Abort();
                 else
-                    s.Close();
+                    proxy.Close();
             }
             catch (Exception)
             {
                 // If Close fails, Abort releases the channel so no exception leaves Dispose.
-                s.Abort();
+                proxy.Abort();
             }
         }
        
