@@ -12,7 +12,7 @@ using DetailTypeCom = LORVATRA.BelmeLix.Configurator.Integration.COM.DetailType;
 using IDetailCom = LORVATRA.BelmeLix.Configurator.Integration.COM.IDetail;
 using InputParametersCom = LORVATRA.BelmeLix.Configurator.Integration.COM.InputParameters;
 using IInputParametersCom = LORVATRA.BelmeLix.Configurator.Integration.COM.IInputParameters;
-using IConfiguratorBridgeConfiguration = LORVATRA.BelmeLix.Configurator.Integration.COM.Outputs.IConfiguration;
+using IConfigurationCom = LORVATRA.BelmeLix.Configurator.Integration.COM.Outputs.IConfiguration;
 
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
@@ -33,7 +33,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         /// Full configuration outputs are translated by the shared mapper; this overload only
         /// forwards to it.
         /// </summary>
-        public static IConfiguratorBridgeConfiguration Map(Data.Outputs.Configuration configurationDto)
+        public static IConfigurationCom Map(Data.Outputs.Configuration configurationDto)
         {
             return Common.ConfigurationDtoComMapper.ToIntegration(configurationDto);
         }
