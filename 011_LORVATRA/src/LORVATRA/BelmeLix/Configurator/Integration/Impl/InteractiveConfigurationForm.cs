@@ -214,7 +214,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             this.Browser.TabIndex = 0;
             this.Browser.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.Browser_Navigating);
             // 
-            // IEControl
+            // InteractiveConfigurationForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
