@@ -264,14 +264,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Wdm
 
             var result = new List<LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.Attribute>(attributeDtos.Length);
 
-            foreach (var ad in attributeDtos)
+            foreach (var attributeDto in attributeDtos)
             {
                 result.Add(new Integration.Data.Outputs.Attribute
                                {
-                                   Id = ad.Id,
-                                   ParentId = ad.ParentId,
-                                   Name = ad.Name,
-                                   Value = ToIntegration(ad.Value)
+                                   Id = attributeDto.Id,
+                                   ParentId = attributeDto.ParentId,
+                                   Name = attributeDto.Name,
+                                   Value = ToIntegration(attributeDto.Value)
                                });
             }
 
@@ -305,14 +305,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Wdm
 
             var result = new List<WorkInstruction>(workInstructionDtos.Length);
 
-            foreach (var wid in workInstructionDtos)
+            foreach (var workInstructionDto in workInstructionDtos)
             {
                 result.Add(new LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.WorkInstruction
                                {
-                                   Id = wid.Id,
-                                   OperationId = wid.OperationId,
-                                   InstructionNo = wid.InstructionNo,
-                                   Attributes = ToIntegration(wid.Attributes)
+                                   Id = workInstructionDto.Id,
+                                   OperationId = workInstructionDto.OperationId,
+                                   InstructionNo = workInstructionDto.InstructionNo,
+                                   Attributes = ToIntegration(workInstructionDto.Attributes)
                                });
             }
 
