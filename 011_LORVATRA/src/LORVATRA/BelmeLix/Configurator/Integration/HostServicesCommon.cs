@@ -100,7 +100,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration
             Application app = new Application(instanceName, applicationName, serviceUrl, apiKey, certificate);
             // The container depends on the service URL, and the timeout and Application have to be
             // registered before Resolve so they can be injected into the service and the launcher.
-            IoCContainer container = IntegrationDependencyBuilder.GetUnityContainer(serviceUrl);
+            IoCContainer container = IntegrationDependencyBuilder.GetContainer(serviceUrl);
             // The timeout is registered by type alone (TimeSpan), so it is the only TimeSpan this
             // container can supply.
             container.RegisterInstance<TimeSpan>(ServiceTimeout);

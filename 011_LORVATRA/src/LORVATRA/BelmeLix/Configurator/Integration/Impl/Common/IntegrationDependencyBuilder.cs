@@ -5,7 +5,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
 {
     internal static class IntegrationDependencyBuilder
     {
-        public static IoCContainer GetUnityContainer(string serviceUrl)
+        public static IoCContainer GetContainer(string serviceUrl)
         {
             var knownVersions = new[] { "/v3/", "/v2/" };
 
@@ -15,14 +15,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
             switch (currentVersion)
             {
                 case "/v2/":
-                    return GetV2UnityContainer();
+                    return GetV2Container();
                 case "/v3/":
-                    return GetSecuredV3UnityContainer();
+                    return GetSecuredV3Container();
             }
 
             // Any URL containing neither marker, for example one without a version segment, gets
             // the v1 components.
-            return GetV1UnityContainer();
+            return GetV1Container();
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
         /// registers the provider, factory, mapper, service and listener from one version
         /// namespace.
         /// </summary>
-        private static IoCContainer GetSecuredV3UnityContainer()
+        private static IoCContainer GetSecuredV3Container()
         {
             var container = new IoCContainer();
             RegisterCommonDependencies(container);
@@ -53,7 +53,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
             container.Register<IDocHostUIHandlerFactory, DocHostUIHandlerFactory>();
         }
 
-        private static IoCContainer GetV1UnityContainer()
+        private static IoCContainer GetV1Container()
         {
             var container = new IoCContainer();
             RegisterCommonDependencies(container);
@@ -65,7 +65,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.Common
             return container;
         }
 
-        private static IoCContainer GetV2UnityContainer()
+        private static IoCContainer GetV2Container()
         {
             var container = new IoCContainer();
             RegisterCommonDependencies(container);
