@@ -23,10 +23,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
        
         
         [Inject]
-        public ClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, Application application,TimeSpan serviceTimeout)
+        public ClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, Application application,TimeSpan serviceTimeout)
         {
             // The same serviceTimeout applies to every proxy made with this binding.
-            _binding = wcfserviceconfigurationprovider.GetBinding("ConfigService.config", serviceTimeout);
+            _binding = wcfServiceConfigurationProvider.GetBinding("ConfigService.config", serviceTimeout);
             _endPoint = new EndpointAddress(application.ServiceUrl);
             Application = application;
         }
@@ -57,19 +57,19 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
         
             // Only proxies created by Create are expected here; any other implementation makes
             // this cast throw.
-            var s = (ClientBaseHostIntegrationService)service;
+            var proxy = (ClientBaseHostIntegrationService)service;
             try
             {
                 // Close on a faulted channel throws, so a faulted channel is aborted instead.
-                if (s.State == CommunicationState.Faulted)
-                    s.Abort();
+                if (proxy.State == CommunicationState.Faulted)
+                    proxy.Abort();
                 else
-                    s.Close();
+                    proxy.Close();
             }
             catch (Exception)
             {
                 // If Close fails, Abort releases the channel so no exception leaves Dispose.
-                s.Abort();
+                proxy.Abort();
             }
         }
        

@@ -125,8 +125,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
 
             // The as-cast yields null when the DOM document does not implement ICustomDoc. The
             // overload it feeds then throws ArgumentNullException.
-            var customDoc = htmlDocument.DomDocument as ICustomDoc;
-            return customDoc;
+            return htmlDocument.DomDocument as ICustomDoc;
         }
 
         private void SetUIHandler(ICustomDoc customDoc)
@@ -215,7 +214,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl
             this.Browser.TabIndex = 0;
             this.Browser.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.Browser_Navigating);
             // 
-            // IEControl
+            // InteractiveConfigurationForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
