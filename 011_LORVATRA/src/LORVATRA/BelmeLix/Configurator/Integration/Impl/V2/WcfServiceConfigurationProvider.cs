@@ -22,8 +22,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
                 return GetDefaultBinding(serviceTimeout, useHttps);
             }
 
-            var binding = GetBindingFromConfigFile(configurationFile);
-            return binding;
+            return GetBindingFromConfigFile(configurationFile);
         }
 
         private static Binding GetBindingFromConfigFile(ConfigurationFile configurationFile)
@@ -80,8 +79,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 
 
             HttpTransportBindingElement transportBindingElement = (useHttps)
-                                                                      ? (HttpTransportBindingElement)
-                                                                        new HttpsTransportBindingElement()
+                                                                      ? new HttpsTransportBindingElement()
                                                                       : new HttpTransportBindingElement();
             transportBindingElement.MaxReceivedMessageSize = unlimited;
 
