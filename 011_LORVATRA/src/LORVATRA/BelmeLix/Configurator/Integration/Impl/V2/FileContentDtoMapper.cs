@@ -9,12 +9,11 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         /// </summary>
         public static Data.Outputs.FileContent ToIntegration(Dorveren.Configurator.ServiceContract.V2.OutputData.FileContentDto fileContentDto)
         {
-            var fileContent = new Data.Outputs.FileContent
+            return new Data.Outputs.FileContent
             {
                 Filename = fileContentDto.Filename,
                 Blob = fileContentDto.Blob
             };
-            return fileContent;
         }
 
         /// <summary>
