@@ -1,6 +1,6 @@
 using System.Linq;
-using FileContentDtoV3 = Dorveren.Configurator.ServiceContract.V3.OutputData.FileContentDto;
-using FileContentDtoV2 = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.FileContent;
+using FileContentDto = Dorveren.Configurator.ServiceContract.V3.OutputData.FileContentDto;
+using FileContent = LORVATRA.BelmeLix.Configurator.Integration.Data.Outputs.FileContent;
 
 namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 {
@@ -9,23 +9,22 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
     /// </summary>
     public static class FileContentDtoMapper
     {
-        public static FileContentDtoV2 ToIntegration(FileContentDtoV3 fileContentDto)
+        public static FileContent ToIntegration(FileContentDto fileContentDto)
         {
-            var fileContentDtoV2 = new FileContentDtoV2()
+            return new FileContent()
                                 {
                                     Filename = fileContentDto.Filename,
                                     Blob = fileContentDto.Blob
                                 };
-            return fileContentDtoV2;
         }
 
         /// <summary>
         /// A null array throws ArgumentNullException from Select; null elements throw
         /// NullReferenceException.
         /// </summary>
-        public static FileContentDtoV2[] ToIntegration(FileContentDtoV3[] fileContentDto)
+        public static FileContent[] ToIntegration(FileContentDto[] fileContentDto)
         {
-            return fileContentDto.Select(fileContent => new FileContentDtoV2
+            return fileContentDto.Select(fileContent => new FileContent
                                                                   {
                                                                       Filename = fileContent.Filename,
                                                                       Blob = fileContent.Blob
