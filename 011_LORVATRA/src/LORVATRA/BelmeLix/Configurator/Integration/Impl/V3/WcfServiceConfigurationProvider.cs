@@ -93,7 +93,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                                                                           : new HttpTransportBindingElement();
                 // This is int.MaxValue, so only the range of int limits the size of a received
                 // message.
-                transportBindingElement.MaxReceivedMessageSize = 2147483647;
+                transportBindingElement.MaxReceivedMessageSize = int.MaxValue;
                 customBinding.Elements.Add(transportBindingElement);
             }
 
@@ -104,22 +104,22 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         {
             // These binding elements are borrowed from a WSHttpBinding set to transport security
             // with certificate message credentials.
-            var tmCredential = new WSHttpBinding(SecurityMode.TransportWithMessageCredential);
-            tmCredential.Security.Message.ClientCredentialType =
+            var wsHttpBinding = new WSHttpBinding(SecurityMode.TransportWithMessageCredential);
+            wsHttpBinding.Security.Message.ClientCredentialType =
                 MessageCredentialType.Certificate;
-            tmCredential.Security.Message.NegotiateServiceCredential = true;
+            wsHttpBinding.Security.Message.NegotiateServiceCredential = true;
             // No security session is kept, so each message carries its own credentials.
-            tmCredential.Security.Message.EstablishSecurityContext = false;
+            wsHttpBinding.Security.Message.EstablishSecurityContext = false;
 
-            var bindingElements = tmCredential.CreateBindingElements();
-            foreach (var authenticationMode in bindingElements)
+            var bindingElements = wsHttpBinding.CreateBindingElements();
+            foreach (var bindingElement in bindingElements)
             {
                 // The text encoder is skipped because a binding may hold only one message encoder,
                 // and the compact encoder is already present.
-                var isATextMessage = authenticationMode is TextMessageEncodingBindingElement;
+                var isATextMessage = bindingElement is TextMessageEncodingBindingElement;
                 if (!isATextMessage)
                 {
-                    binding.Elements.Add(authenticationMode);
+                    binding.Elements.Add(bindingElement);
                 }
             }
         }
