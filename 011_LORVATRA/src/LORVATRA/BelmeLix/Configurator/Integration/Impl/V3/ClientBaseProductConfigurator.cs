@@ -302,9 +302,9 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         /// </summary>
         private static void SetMessageHeaderValue(string headerName, string headerNamespace, string value)
         {
-            var messageApiKeyHeader = new MessageHeader<string>(value);
-            var untypedApiKeyHeader = messageApiKeyHeader.GetUntypedHeader(headerName, headerNamespace);
-            OperationContext.Current.OutgoingMessageHeaders.Add(untypedApiKeyHeader);
+            var messageHeader = new MessageHeader<string>(value);
+            var untypedHeader = messageHeader.GetUntypedHeader(headerName, headerNamespace);
+            OperationContext.Current.OutgoingMessageHeaders.Add(untypedHeader);
         }
     }
 }
