@@ -26,10 +26,10 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             // certificate, so binding and credentials stay in step.
             var useCertificate = (application.Certificate != null);
             _binding = wcfserviceconfigurationprovider.GetBinding("ConfigService.config", serviceTimeout, true, useCertificate);
-            Uri u = new Uri(application.ServiceUrl);
+            Uri serviceUri = new Uri(application.ServiceUrl);
             // The expected service identity is the DNS name taken from the service URL host, so
             // the server's identity is checked against that host.
-            _endPoint = new EndpointAddress(u, EndpointIdentity.CreateDnsIdentity(u.Host));
+            _endPoint = new EndpointAddress(serviceUri, EndpointIdentity.CreateDnsIdentity(serviceUri.Host));
             Application = application;
         }
 
@@ -63,20 +63,20 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         {
             if (service == null)
                 return;
-            ClientBaseProductConfigurator factory = (ClientBaseProductConfigurator)service;
+            ClientBaseProductConfigurator client = (ClientBaseProductConfigurator)service;
             try
             {
                 // A faulted channel cannot be closed cleanly, so it is aborted instead.
-                if (factory.State == System.ServiceModel.CommunicationState.Faulted)
-                    factory.Abort();
+                if (client.State == System.ServiceModel.CommunicationState.Faulted)
+                    client.Abort();
                 else
-                    factory.Close();
+                    client.Close();
             }
             catch (Exception)
             {
                 // If Close throws, Abort still releases the channel, and the exception is not
                 // passed on to the caller.
-                factory.Abort();
+                client.Abort();
             }
         }
 
