@@ -140,13 +140,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         {
             try
             {
-                var contract = _serviceFactory.Create();
+                var productConfigurator = _serviceFactory.Create();
                 try
                 {
                     // Every pending header/detail pair goes in one request; an empty list cannot
                     // occur here because the loop only runs with pending entries.
                     var configurationHeaders = GetConfigurationHeadersToQueryFor();
-                    var configurationSummaries = contract.GetCompletedConfigurations(_contractApplication, configurationHeaders);
+                    var configurationSummaries = productConfigurator.GetCompletedConfigurations(_contractApplication, configurationHeaders);
 
                     foreach (var configurationSummary in configurationSummaries)
                     {
@@ -165,15 +165,15 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 }
                 finally
                 {
-                    // The contract goes back to the factory even when the call or a callback
+                    // The client goes back to the factory even when the call or a callback
                     // mapping throws.
-                    _serviceFactory.Dispose(contract);
+                    _serviceFactory.Dispose(productConfigurator);
                 }
 
             }
             catch (Exception ex)
             {
-                // Any failure in the poll, including creating the contract or mapping a result,
+                // Any failure in the poll, including creating the client or mapping a result,
                 // fails every pending request and empties the list, which ends the polling loop.
                 DoErrorCallbackOnAllInProgressConfigurations(ex);
             }
