@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Dorveren.Configurator.ServiceContract.V3;
-using DorverenConfigI = Dorveren.Configurator.ServiceContract.V3;
+using Contract = Dorveren.Configurator.ServiceContract.V3;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.IOC;
 using InProgressConfiguration = LORVATRA.BelmeLix.Configurator.Integration.Impl.V3.InProgressConfiguration;
@@ -24,7 +24,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         /// lock(_inProgressConfigurations).
         /// </summary>
         private readonly List<InProgressConfiguration> _inProgressConfigurations = new List<InProgressConfiguration>();
-        private readonly DorverenConfigI.Application _contractApplication;
+        private readonly Contract.Application _contractApplication;
         /// <summary>
         /// Guards only _pollingThread, so the thread is created at most once while one is running.
         /// </summary>
@@ -39,7 +39,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             _lock = new object();
             _mapper = mapper;
             _serviceFactory = serviceFactory;
-            _contractApplication = new DorverenConfigI.Application()
+            _contractApplication = new Contract.Application()
                                     {
                                         Instance = serviceFactory.Application.Instance,
                                         Name = serviceFactory.Application.Name
@@ -269,14 +269,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             }
         }
 
-        private DorverenConfigI.HeaderDetail[] GetConfigurationHeadersToQueryFor()
+        private Contract.HeaderDetail[] GetConfigurationHeadersToQueryFor()
         {
-            DorverenConfigI.HeaderDetail[] headerDetails;
+            Contract.HeaderDetail[] headerDetails;
 
             lock (_inProgressConfigurations)
             {
                 headerDetails = _inProgressConfigurations
-                    .Select(x => new DorverenConfigI.HeaderDetail
+                    .Select(x => new Contract.HeaderDetail
                     {
                         HeaderId = x.HeaderId,
                         DetailId = x.DetailId
