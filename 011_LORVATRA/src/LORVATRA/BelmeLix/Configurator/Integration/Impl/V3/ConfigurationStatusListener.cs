@@ -79,8 +79,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         }
 
         /// <summary>
-        /// Matching is ordinal and case-sensitive on both ids, unlike HeaderDetail's own equality,
-        /// which ignores case.
+        /// Matching goes through HeaderDetail's own equality, which ignores case on both ids, the
+        /// same as the callbacks use.
         /// </summary>
         public bool IsListeningTo(string headerId, string detailId)
         {
