@@ -494,7 +494,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 case DataType.Boolean:
                     // The value is only validated, not normalised: the original text is emitted,
                     // so "True" stays "True" rather than becoming "true".
-                    if (bool.TryParse(param.Value, out var _boolean))
+                    if (bool.TryParse(param.Value, out var _))
                     {
                         return $"={param.Value}";
                     }
@@ -505,7 +505,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 case DataType.Number:
                     // decimal.TryParse uses the current culture, so whether a value such as "1,5"
                     // passes depends on the host settings.
-                    if (decimal.TryParse(param.Value, out var _number))
+                    if (decimal.TryParse(param.Value, out var _))
                     {
                         return $"={param.Value}";
                     }
@@ -542,7 +542,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 {
                     return new RapidOption(param.VariableName, value, DataType.Number);
                 }
-                else if (bool.TryParse(value, out var __))
+                else if (bool.TryParse(value, out var _))
                 {
                     return new RapidOption(param.VariableName, value, DataType.Boolean);
                 }
