@@ -177,8 +177,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 
         public void SetPredefinedComponentAttribute(PredefinedComponentAttribute attribute)
         {
-            var data = _mapper.ToContract(attribute);
-            ExecuteServiceCall(x => x.SetPredefinedComponentAttribute(_contractApplication, data));
+            var contractAttribute = _mapper.ToContract(attribute);
+            ExecuteServiceCall(x => x.SetPredefinedComponentAttribute(_contractApplication, contractAttribute));
         }
 
         public void DeletePredefinedComponentAttribute(string name)
