@@ -119,8 +119,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         private static string GetExecutingAssemblyConfigPath()
         {
             // Location can be empty for assemblies loaded from bytes. Only null is guarded here.
-            string executingAssembly = Assembly.GetExecutingAssembly().Location;
-            return executingAssembly != null ? new FileInfo(executingAssembly).DirectoryName : null;
+            string location = Assembly.GetExecutingAssembly().Location;
+            return location != null ? new FileInfo(location).DirectoryName : null;
         }
     }
 }
