@@ -60,9 +60,6 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
             // Accepts null so it can be called on a proxy that was never created.
             if (service == null) return;
 
-			// A Faulted channel cannot be closed, so Abort is the only way out. Close can still
-			// throw, for example on a timeout or if the connection drops, and Abort then releases
-			// resources without raising a second error.
 			var clientBase = (ClientBaseProductConfigurator)service;
 
 			//WCF SVC
