@@ -252,13 +252,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 
         private Dorveren.Configurator.ServiceContract.V2.HeaderDetail[] GetConfigurationHeadersToQueryFor()
         {
-            Dorveren.Configurator.ServiceContract.V2.HeaderDetail[] headerNumbers;
+            Dorveren.Configurator.ServiceContract.V2.HeaderDetail[] headerDetails;
             lock (_inProgressConfigurations)
             {
-                headerNumbers = _inProgressConfigurations.Select(x => new Dorveren.Configurator.ServiceContract.V2.HeaderDetail { HeaderId = x.HeaderId, DetailId = x.DetailId }).ToArray();
+                headerDetails = _inProgressConfigurations.Select(x => new Dorveren.Configurator.ServiceContract.V2.HeaderDetail { HeaderId = x.HeaderId, DetailId = x.DetailId }).ToArray();
             }
 
-            return headerNumbers;
+            return headerDetails;
         }
 
         /// <summary>
