@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Dorveren.Configurator.ServiceContract.V3;
-using DorverenConfigI = Dorveren.Configurator.ServiceContract.V3;
+using Contract = Dorveren.Configurator.ServiceContract.V3;
 using LORVATRA.BelmeLix.Configurator.Integration.Data;
 using LORVATRA.BelmeLix.Configurator.Integration.IOC;
 using InProgressConfiguration = LORVATRA.BelmeLix.Configurator.Integration.Impl.V3.InProgressConfiguration;
@@ -24,7 +24,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         /// lock(_inProgressConfigurations).
         /// </summary>
         private readonly List<InProgressConfiguration> _inProgressConfigurations = new List<InProgressConfiguration>();
-        private readonly DorverenConfigI.Application _contractApplication;
+        private readonly Contract.Application _contractApplication;
         /// <summary>
         /// Guards only _pollingThread, so the thread is created at most once while one is running.
         /// </summary>
@@ -39,7 +39,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             _lock = new object();
             _mapper = mapper;
             _serviceFactory = serviceFactory;
-            _contractApplication = new DorverenConfigI.Application()
+            _contractApplication = new Contract.Application()
                                     {
                                         Instance = serviceFactory.Application.Instance,
                                         Name = serviceFactory.Application.Name
@@ -79,8 +79,8 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         }
 
         /// <summary>
-        /// Matching is ordinal and case-sensitive on both ids, unlike HeaderDetail's own equality,
-        /// which ignores case.
+        /// Matching goes through HeaderDetail's own equality, which ignores case on both ids, the
+        /// same as the callbacks use.
         /// </summary>
         public bool IsListeningTo(string headerId, string detailId)
         {
@@ -140,13 +140,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
         {
             try
             {
-                var contract = _serviceFactory.Create();
+                var productConfigurator = _serviceFactory.Create();
                 try
                 {
                     // Every pending header/detail pair goes in one request; an empty list cannot
                     // occur here because the loop only runs with pending entries.
                     var configurationHeaders = GetConfigurationHeadersToQueryFor();
-                    var configurationSummaries = contract.GetCompletedConfigurations(_contractApplication, configurationHeaders);
+                    var configurationSummaries = productConfigurator.GetCompletedConfigurations(_contractApplication, configurationHeaders);
 
                     foreach (var configurationSummary in configurationSummaries)
                     {
@@ -165,15 +165,15 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
                 }
                 finally
                 {
-                    // The contract goes back to the factory even when the call or a callback
+                    // The client goes back to the factory even when the call or a callback
                     // mapping throws.
-                    _serviceFactory.Dispose(contract);
+                    _serviceFactory.Dispose(productConfigurator);
                 }
 
             }
             catch (Exception ex)
             {
-                // Any failure in the poll, including creating the contract or mapping a result,
+                // Any failure in the poll, including creating the client or mapping a result,
                 // fails every pending request and empties the list, which ends the polling loop.
                 DoErrorCallbackOnAllInProgressConfigurations(ex);
             }
@@ -269,14 +269,14 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
             }
         }
 
-        private DorverenConfigI.HeaderDetail[] GetConfigurationHeadersToQueryFor()
+        private Contract.HeaderDetail[] GetConfigurationHeadersToQueryFor()
         {
-            DorverenConfigI.HeaderDetail[] headerDetails;
+            Contract.HeaderDetail[] headerDetails;
 
             lock (_inProgressConfigurations)
             {
                 headerDetails = _inProgressConfigurations
-                    .Select(x => new DorverenConfigI.HeaderDetail
+                    .Select(x => new Contract.HeaderDetail
                     {
                         HeaderId = x.HeaderId,
                         DetailId = x.DetailId
