@@ -17,13 +17,13 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         protected internal readonly ChannelFactory<IProductConfigurator> ChannelFactory;
 
         public CachedServiceFactory
-            (IWcfServiceConfigurationProvider wcfserviceconfigurationprovider,
+            (IWcfServiceConfigurationProvider wcfServiceConfigurationProvider,
             Application application)
         {
             _application = application;
             // The binding is read from ConfigService.config, or the default binding is used. The
             // timeout is five minutes.
-            ChannelFactory = new ChannelFactory<IProductConfigurator>(wcfserviceconfigurationprovider.GetBinding(
+            ChannelFactory = new ChannelFactory<IProductConfigurator>(wcfServiceConfigurationProvider.GetBinding(
                 "ConfigService.config", new TimeSpan(0, 0, 5, 0)), new EndpointAddress(application.ServiceUrl));
             SetMaxItemsInObjectGraphOnAllOperations();
         }

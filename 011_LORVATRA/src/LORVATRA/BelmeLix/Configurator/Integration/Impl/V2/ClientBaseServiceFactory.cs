@@ -19,11 +19,11 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
         private readonly EndpointAddress _endPoint;
 
         [Inject]
-        public ClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, Application application, TimeSpan serviceTimeout)
+        public ClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, Application application, TimeSpan serviceTimeout)
         {
 
             // The binding is built once here, so a new timeout needs a new factory.
-            _binding = wcfserviceconfigurationprovider.GetBinding("ConfigService.config", serviceTimeout, false);
+            _binding = wcfServiceConfigurationProvider.GetBinding("ConfigService.config", serviceTimeout, false);
             // The EndpointAddress constructor throws if ServiceUrl is null or not an absolute URI,
             // which stops construction.
             _endPoint = new EndpointAddress(application.ServiceUrl);

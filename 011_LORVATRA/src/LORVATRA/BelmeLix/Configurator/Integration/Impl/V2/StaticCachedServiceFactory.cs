@@ -21,7 +21,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 		private static readonly Dictionary<string, ChannelFactory<IProductConfigurator>> Cache = new Dictionary<string, ChannelFactory<IProductConfigurator>>(StringComparer.OrdinalIgnoreCase);
 		// ReSharper restore InconsistentNaming
 
-		public StaticCachedServiceFactory(IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, LORVATRA.BelmeLix.Configurator.Integration.Data.Application application)
+		public StaticCachedServiceFactory(IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, LORVATRA.BelmeLix.Configurator.Integration.Data.Application application)
 		{
 			_application = application;
 			// The lock makes the lookup and insert atomic so two threads cannot both build and add
@@ -34,7 +34,7 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V2
 					return;
 
 				ChannelFactory = new ChannelFactory<IProductConfigurator>(
-                    wcfserviceconfigurationprovider.GetBinding("ConfigService.config", new TimeSpan(0, 5, 0), false),
+                    wcfServiceConfigurationProvider.GetBinding("ConfigService.config", new TimeSpan(0, 5, 0), false),
                     new EndpointAddress(application.ServiceUrl)
 				);	
 				// Must run before the factory is cached and used, so every channel created later

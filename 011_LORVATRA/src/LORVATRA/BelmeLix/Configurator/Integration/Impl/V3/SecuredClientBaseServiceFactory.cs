@@ -20,12 +20,12 @@ namespace LORVATRA.BelmeLix.Configurator.Integration.Impl.V3
 
 
         [Inject]
-        public SecuredClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfserviceconfigurationprovider, Application application, TimeSpan serviceTimeout)
+        public SecuredClientBaseServiceFactory(IWcfServiceConfigurationProvider wcfServiceConfigurationProvider, Application application, TimeSpan serviceTimeout)
         {
             // The binding is built with certificate support only when the application carries a
             // certificate, so binding and credentials stay in step.
             var useCertificate = (application.Certificate != null);
-            _binding = wcfserviceconfigurationprovider.GetBinding("ConfigService.config", serviceTimeout, true, useCertificate);
+            _binding = wcfServiceConfigurationProvider.GetBinding("ConfigService.config", serviceTimeout, true, useCertificate);
             Uri serviceUri = new Uri(application.ServiceUrl);
             // The expected service identity is the DNS name taken from the service URL host, so
             // the server's identity is checked against that host.
