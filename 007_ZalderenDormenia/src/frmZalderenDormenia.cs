@@ -61,14 +61,14 @@ namespace ZalderenDormenia
 
         private bool CopyPosition()
         {
-            DormeniaService tst = new DormeniaService();
-            return tst.CopyPos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID, m_QuavitecData.NewOrderID, m_QuavitecData.NewPositionID);
+            DormeniaService service = new DormeniaService();
+            return service.CopyPos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID, m_QuavitecData.NewOrderID, m_QuavitecData.NewPositionID);
         }
 
         private bool DeletePosition()
         {
-            DormeniaService tst = new DormeniaService();
-            return tst.DeletePos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
+            DormeniaService service = new DormeniaService();
+            return service.DeletePos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
         }
 
         private void QuavitecDataSave(string fileName)
@@ -165,10 +165,10 @@ namespace ZalderenDormenia
         private void GetConf()
         {
             DormeniaConfigurationJson conf = default(DormeniaConfigurationJson);
-            DormeniaService tst = new DormeniaService();
+            DormeniaService service = new DormeniaService();
             try
             {
-                tst.GetConf(out conf, m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
+                service.GetConf(out conf, m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
 
                 m_QuavitecData.Description = conf.Kurztext;
                 m_QuavitecData.PositionText = conf.Angebotstext;
