@@ -30,15 +30,15 @@ namespace ZalderenDormenia
         {
             if (File.Exists(fileName))
             {
-                QuavitecData ad = ZalderenFillingHelperXml.LoadFromXml(fileName);
-                ad.Result = ResultType.None;
+                QuavitecData data = ZalderenFillingHelperXml.LoadFromXml(fileName);
+                data.Result = ResultType.None;
                 // IDs sollten mit geschweiften Klammern sein
-                ad.OrderID = GetIDFormat(ad.OrderID);
-                ad.PositionID = GetIDFormat(ad.PositionID);
-                ad.NewOrderID = GetIDFormat(ad.NewOrderID);
-                ad.NewPositionID = GetIDFormat(ad.NewPositionID);
+                data.OrderID = GetIDFormat(data.OrderID);
+                data.PositionID = GetIDFormat(data.PositionID);
+                data.NewOrderID = GetIDFormat(data.NewOrderID);
+                data.NewPositionID = GetIDFormat(data.NewPositionID);
 
-                return ad;
+                return data;
             }
             else
             {
