@@ -50,8 +50,7 @@ namespace ZalderenDormenia
         {
             if (id != null && id.Length > 0 && !id.StartsWith("{"))
             {
-                string tmp = string.Format("{{{0}}}", id);
-                return tmp;
+                return string.Format("{{{0}}}", id);
             }
             else
             {
