@@ -21,8 +21,7 @@ namespace VelviZo
                 jWriter.QuoteName = false;
                 jSer.Serialize(jWriter, value);
             }
-            string res = jsonStringTable.ToString();
-            return res;
+            return jsonStringTable.ToString();
         }
 
         public static DormeniaModelJson ToModel(NormeZo.QuavitecData data)
