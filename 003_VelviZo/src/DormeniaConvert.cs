@@ -15,13 +15,13 @@ namespace VelviZo
         public static string ToJSon<T>( T value)
         {
             JsonSerializer jSer = new JsonSerializer();
-            StringWriter jsonStringTable = new StringWriter();
-            using (JsonTextWriter jWriter = new JsonTextWriter(jsonStringTable))
+            StringWriter jsonText = new StringWriter();
+            using (JsonTextWriter jWriter = new JsonTextWriter(jsonText))
             {
                 jWriter.QuoteName = false;
                 jSer.Serialize(jWriter, value);
             }
-            return jsonStringTable.ToString();
+            return jsonText.ToString();
         }
 
         public static DormeniaModelJson ToModel(NormeZo.QuavitecData data)
