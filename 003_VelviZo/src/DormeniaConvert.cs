@@ -15,14 +15,13 @@ namespace VelviZo
         public static string ToJSon<T>( T value)
         {
             JsonSerializer jSer = new JsonSerializer();
-            StringWriter jsonStringTable = new StringWriter();
-            using (JsonTextWriter jWriter = new JsonTextWriter(jsonStringTable))
+            StringWriter jsonText = new StringWriter();
+            using (JsonTextWriter jWriter = new JsonTextWriter(jsonText))
             {
                 jWriter.QuoteName = false;
                 jSer.Serialize(jWriter, value);
             }
-            string res = jsonStringTable.ToString();
-            return res;
+            return jsonText.ToString();
         }
 
         public static DormeniaModelJson ToModel(NormeZo.QuavitecData data)

@@ -30,15 +30,15 @@ namespace ZalderenDormenia
         {
             if (File.Exists(fileName))
             {
-                QuavitecData ad = ZalderenFillingHelperXml.LoadFromXml(fileName);
-                ad.Result = ResultType.None;
+                QuavitecData data = ZalderenFillingHelperXml.LoadFromXml(fileName);
+                data.Result = ResultType.None;
                 // IDs sollten mit geschweiften Klammern sein
-                ad.OrderID = GetIDFormat(ad.OrderID);
-                ad.PositionID = GetIDFormat(ad.PositionID);
-                ad.NewOrderID = GetIDFormat(ad.NewOrderID);
-                ad.NewPositionID = GetIDFormat(ad.NewPositionID);
+                data.OrderID = GetIDFormat(data.OrderID);
+                data.PositionID = GetIDFormat(data.PositionID);
+                data.NewOrderID = GetIDFormat(data.NewOrderID);
+                data.NewPositionID = GetIDFormat(data.NewPositionID);
 
-                return ad;
+                return data;
             }
             else
             {
@@ -50,8 +50,7 @@ namespace ZalderenDormenia
         {
             if (id != null && id.Length > 0 && !id.StartsWith("{"))
             {
-                string tmp = string.Format("{{{0}}}", id);
-                return tmp;
+                return string.Format("{{{0}}}", id);
             }
             else
             {
@@ -61,14 +60,14 @@ namespace ZalderenDormenia
 
         private bool CopyPosition()
         {
-            DormeniaService tst = new DormeniaService();
-            return tst.CopyPos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID, m_QuavitecData.NewOrderID, m_QuavitecData.NewPositionID);
+            DormeniaService service = new DormeniaService();
+            return service.CopyPos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID, m_QuavitecData.NewOrderID, m_QuavitecData.NewPositionID);
         }
 
         private bool DeletePosition()
         {
-            DormeniaService tst = new DormeniaService();
-            return tst.DeletePos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
+            DormeniaService service = new DormeniaService();
+            return service.DeletePos(m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
         }
 
         private void QuavitecDataSave(string fileName)
@@ -165,10 +164,10 @@ namespace ZalderenDormenia
         private void GetConf()
         {
             DormeniaConfigurationJson conf = default(DormeniaConfigurationJson);
-            DormeniaService tst = new DormeniaService();
+            DormeniaService service = new DormeniaService();
             try
             {
-                tst.GetConf(out conf, m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
+                service.GetConf(out conf, m_Token, m_QuavitecData.OrderID, m_QuavitecData.PositionID);
 
                 m_QuavitecData.Description = conf.Kurztext;
                 m_QuavitecData.PositionText = conf.Angebotstext;
